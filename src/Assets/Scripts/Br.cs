@@ -1,0 +1,6 @@
+public class Br : Element {
+	public Br() : base() {
+		
+	}
+
+}

@@ -1,0 +1,6 @@
+public class Cr : Element {
+	public Cr() : base() {
+		
+	}
+
+}

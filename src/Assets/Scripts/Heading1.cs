@@ -1,0 +1,7 @@
+public class Heading1 : Paragraph {
+	
+	public Heading1() : base() {
+		
+	}
+
+}

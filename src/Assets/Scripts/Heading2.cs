@@ -1,0 +1,7 @@
+public class Heading2 : Paragraph {
+	
+	public Heading2() : base() {
+		
+	}
+
+}

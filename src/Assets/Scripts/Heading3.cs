@@ -1,0 +1,7 @@
+public class Heading3 : Paragraph {
+	
+	public Heading3() : base() {
+		
+	}
+
+}

@@ -1,0 +1,8 @@
+public class SaveBookmarkDialog : EighthContinentDialog
+{
+	public SaveBookmarkDialog() :
+		base("Save Bookmark", "dialogs/save_bookmark", UIConstants.DIALOG_STYLE)
+	{
+		
+	}
+}

@@ -1,0 +1,6 @@
+public class Pbr : Element
+{
+	public Pbr ()
+	{
+	}
+}

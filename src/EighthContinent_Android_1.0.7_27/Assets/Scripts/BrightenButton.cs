@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class BrightenButton : Button
+{
+	public static Color DEFAULT_NORMAL_COLOR = new Color(0f,0f,0f,1f);
+	
+	protected Color _normalColor;
+	protected Color _pressedColor;
+	
+	public BrightenButton( string elementName, Color normalColor, Color pressedColor) : base()
+	{
+        _normalColor = normalColor;
+        _pressedColor = pressedColor;
+		
+		_backgroundSprite = new FSprite(elementName);
+		_backgroundSprite.shader = FShader.AdditiveColor;
+		_backgroundSprite.anchorX = _anchorX;
+		_backgroundSprite.anchorY = _anchorY;
+		_backgroundSprite.color = _normalColor;
+		AddChild(_backgroundSprite);
+	}
+	
+	public BrightenButton( string elementName, Color pressedColor) : this( elementName, DEFAULT_NORMAL_COLOR, pressedColor)
+	{}
+
+	
+    public override void UpdateDisplayPressed()
+    {
+    	_backgroundSprite.color = _pressedColor;
+    }
+
+    public override void UpdateDisplayNormal()
+    {
+    	_backgroundSprite.color = _normalColor;
+    }
+}

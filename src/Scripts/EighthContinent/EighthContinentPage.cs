@@ -1,0 +1,3 @@
+public class EighthContinentPage : Page {	
+	public EighthContinentPage(string id) : base(id) {}
+}

@@ -1,0 +1,100 @@
+using UnityEngine;
+
+public class MetalCrateTheme: HackTheme {
+
+	public const string NAME = "MetalCrate";
+	protected static Color MIDDLE_BACKGROUND_COLOR = new Color(0.5f, 0.5f, 0.5f, 1);
+
+	private HackMiniGame parent;
+
+	public void SetParent (HackMiniGame parent)
+	{
+		this.parent = parent;
+	}
+	
+	public void Start ()
+	{
+	}
+	
+	public void Pause ()
+	{
+	}
+	
+	public void Resume ()
+	{
+	}
+	
+	public void Stop ()
+	{
+	}
+	
+	public void Update (float seconds)
+	{
+	}
+	
+	public string GetName ()
+	{
+		return NAME;
+	}
+	
+	public string GetLeftBackgroundName()
+	{
+		return "hack_left_right_metal";
+	}
+	
+	public string GetMiddleBackgroundName()
+	{
+		return "scavenge_background_metal";
+	}
+	
+	public string GetRightBackgroundName()
+	{
+		return "hack_left_right_metal";
+	}
+	
+	public string GetDecalName()
+	{
+		return null;
+	}
+
+	public string GetCoverName()
+	{
+		return "cover";
+	}
+	
+	public bool IsCoverFlipped()
+	{
+		return false;
+	}
+	
+	public Color GetLeftAndRightBackgroundTint()
+	{
+		return Color.white;
+	}
+	
+	public Color GetMiddleBackgroundTint()
+	{
+		return MIDDLE_BACKGROUND_COLOR;
+	}
+	
+	public Color GetCoverTint()
+	{
+		return Color.white;
+	}
+	
+	public void PlayWinSound() 
+	{
+		PlayHack ();
+	}
+	
+	public void PlayLoseSound()
+	{
+		// do nothing
+	}
+	
+	private void PlayHack()
+	{
+		parent.GetSoundPlayer().Play ("sounds/hack/hack_beep", 1.0f);
+		parent.GetSoundPlayer().PlayDelayed("sounds/hack/switch", 0.5f, 1.0f);
+	}
+}
