@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using com.ootii.Logic;
-using com.unity.starling;
 
 /// <summary>
 /// A DeckSizedFContainer (a type of SizedFContainer) contains a table of cards for a deck and maps cell clicking events to comparing deck 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.ootii.Logic;
 
 /// <summary>
 /// An EighthContinentFight models (in an agnostic way) metadata about a specific Eighth Continent self-versus-opponent Fight.

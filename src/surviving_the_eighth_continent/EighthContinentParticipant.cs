@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.ootii.Logic;
 
 /// <summary>
 /// A Participant models (in an agnostic way) a person who could take part in a conflict, with 

@@ -1,4 +1,3 @@
-using com.ootii.Logic;
 
 /// <summary>
 /// A Venue models (in an agnostic way) a circumstance in which a conflict takes place, 

@@ -9,7 +9,7 @@ public class MansBestFriendCard : EighthContinentCard
 		name = "Man's Best Friend";
 		label = "Man's Best\nFriend";
 		description = "A few soothing words will pacify\neven the most frenzied of canines.";
-		type = CardType.ATTACK;
+		type = Card.TYPE_ENEMY_SPECIFIC;
 		damage = 0;
 		protection = 6;
 		speed = 2;
@@ -17,7 +17,7 @@ public class MansBestFriendCard : EighthContinentCard
 		iconElementName = "attack_dog";
 
 		afterHitEffect = new Effect();
-		afterHitEffect.appliesTo = Card.CardHolder.OPPONENT;
+		afterHitEffect.appliesTo = Effect.APPLIES_TO_OPPONENTS_CARD;
 		afterHitEffect.result = new LockCardEffectResult();
 		afterHitEffect.condition = new AlwaysEffectCondition();
 		afterHitEffect.soundEffectResourceId = "sounds/dog_whine";

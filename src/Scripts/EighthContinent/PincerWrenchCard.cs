@@ -9,7 +9,7 @@ public class PincerWrenchCard : EighthContinentCard
 		name = "Pincer Wrench";
 		label = "Pincer\nWrench";
 		description = "Earwigs' pincers are non-venomous; a firm\nwrench will reduce their effectiveness.";
-		type = CardType.ATTACK;
+		type = Card.TYPE_ENEMY_SPECIFIC;
 		damage = 2;
 		protection = 2;
 		speed = 2;
@@ -18,7 +18,7 @@ public class PincerWrenchCard : EighthContinentCard
 		iconElementName = "earwig";
 		
 		beforeHitEffect = new Effect();
-		beforeHitEffect.appliesTo = Card.CardHolder.OPPONENT;
+		beforeHitEffect.appliesTo = Effect.APPLIES_TO_OPPONENTS_CARD;
 		beforeHitEffect.result = new PincerWrenchEffectResult();
 		beforeHitEffect.condition = new PincerWrenchEffectCondition();
 		beforeHitEffect.soundEffectResourceId = "sounds/horror_bone_break_snap_002";

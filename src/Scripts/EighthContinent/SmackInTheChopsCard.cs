@@ -9,7 +9,7 @@ public class SmackInTheChopsCard : EighthContinentCard
 		name = "Smack in the Chops";
 		label = "Smack in\nthe Chops";
 		description = "Crane flies have non-piercing mouthparts,\nso target them there.";
-		type = CardType.ATTACK;
+		type = Card.TYPE_ENEMY_SPECIFIC;
 		damage = 4;
 		protection = 2;
 		speed = 3;

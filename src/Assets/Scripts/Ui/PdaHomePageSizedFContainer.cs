@@ -1,5 +1,4 @@
 using UnityEngine;
-using FORGE2D;
 
 public class PdaHomePageSizedFContainer : SizedFContainer {
   protected Pda parent;

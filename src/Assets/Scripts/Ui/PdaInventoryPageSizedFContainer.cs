@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using FORGE2D;
 
 public class PdaInventoryPageSizedFContainer : SizedFContainer {
   protected Pda parent;

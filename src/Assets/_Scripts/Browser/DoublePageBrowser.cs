@@ -283,7 +283,7 @@ public class DoublePageBrowser : FContainerBrowser
     		if (startNewParagraph == false) {
     			Word word = p.wordList[currentWordIndex];
 				//Do not allow paragraphs to start with whitespace
-				if (shiftingText == false && SPACE.Equals(word.text)) {
+				if (shiftingText == false && Parser.SPACE.Equals(word.text)) {
 					//Empty, we'll test the next one
 					currentWordIndex++;
 					continue;
@@ -401,7 +401,7 @@ public class DoublePageBrowser : FContainerBrowser
 							}
 						}
 					} else if (setNewParagraph) {
-						if (lineText.EndsWith(SPACE)) {
+						if (lineText.EndsWith(Parser.SPACE)) {
 							leftMargin.Push(leftMargin.Peek() + tf.GetPointWidth() - (wsWidth * 0.5f));
 						} else {
 							leftMargin.Push(leftMargin.Peek() + tf.GetPointWidth());

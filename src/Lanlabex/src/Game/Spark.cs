@@ -2,7 +2,6 @@
  * sprites are anchored at their center
  */
 using UnityEngine;
-using FutileParticleSystem;
 
 public class Spark : NewtonianParticle, FutileParticle
 {

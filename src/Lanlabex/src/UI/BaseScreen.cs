@@ -1,6 +1,4 @@
 using UnityEngine;
-using TitleAnimation;
-using FutileParticleSystem;
 
 /**
  * This is the superclass for all screens in the game.

@@ -1,6 +1,4 @@
 using UnityEngine;
-using TitleAnimation;
-using FutileParticleSystem;
 
 /**
  * This screen shows the opening book animation.

@@ -7,7 +7,7 @@ public class ArthropodStompCard : EighthContinentCard {
 		name = "Arthropod Stomp";
 		label = "Arthropod\nStomp";
 		description = "A stunning stomp that can nullify your\nopponent's strike (if you're fast enough)!";
-		type = CardType.ATTACK;
+		type = Card.TYPE_ENEMY_SPECIFIC;
 		damage = 6;
 		protection = 0;
 		speed = 2;

@@ -7,7 +7,7 @@ public class AttackTheBackCard : EighthContinentCard {
 		name = "Attack the Back";
 		label = "Attack\nThe Back";
 		description = "Leap onto the centipede's vulnerable back to\navoid it's venomous pincers.";
-		type = CardType.ATTACK;
+		type = Card.TYPE_ENEMY_SPECIFIC;
 		damage = 2;
 		protection = 3;
 		speed = 2;

@@ -7,7 +7,7 @@ public class AttackTheBackMysteryCard : EighthContinentCard {
 		name = "Attack the Back";
 		label = "Attack\nThe Back";
 		description = "Leap onto an unknown beast's\nvulnerable back.";
-		type = CardType.ATTACK;
+		type = Card.TYPE_ENEMY_SPECIFIC;
 		damage = 2;
 		protection = 3;
 		speed = 2;

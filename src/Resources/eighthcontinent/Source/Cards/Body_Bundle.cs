@@ -6,7 +6,7 @@ public class BodyBundleCard : EighthContinentCard {
 		
 		name = "Body Bundle";
 		description = "Crane flies have no stinger, so tackling\ntheir body is safe.";
-		type = CardType.ATTACK;
+		type = Card.TYPE_ENEMY_SPECIFIC;
 		damage = 1;
 		protection = 5;
 		speed = 2;

@@ -1,7 +1,4 @@
 using UnityEngine;
-using UnityUtils;
-using UnityUtils.UI;
-using GoKit;
 
 /**
  * This is a SizedFContainer that contains all the FContainers and SpriteNodeUI that make up a card.

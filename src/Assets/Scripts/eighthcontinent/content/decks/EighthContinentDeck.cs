@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
-using UnityUtils;
 
 /**
  * A particular type of Deck -- this Deck waits to create the UI for its cards 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityUtils;
 
 public class GoForTheGapsCard : EighthContinentCard {
 
@@ -11,13 +10,13 @@ public class GoForTheGapsCard : EighthContinentCard {
 		type = EighthContinentCard.TYPE_ENEMY_SPECIFIC;
 		damage = 3;
 		protection = 0;
-		speed = Card.SPEED_NORMAL;
+		speed = Card.SPEED_MEDIUM;
 		maxUses = 2;
 		cooldown = 3;
 
 		// this effect applies to insects only
 		afterHitEffect = new Effect();
-		afterHitEffect.appliesTo = Effect.OPPONENT;
+		afterHitEffect.appliesTo = Effect.APPLIES_TO_OPPONENTS_CARD;
 		afterHitEffect.result = new AlterCardProtectionEffectResult(-2, "opponent's");
 		afterHitEffect.condition = new AlwaysEffectCondition();
 		afterHitEffect.soundEffectResourceId = "sounds/scavange/bloody_guts_splat_004";

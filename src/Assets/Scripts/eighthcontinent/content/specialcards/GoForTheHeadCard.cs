@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityUtils;
 
 public class GoForTheHeadCard : EighthContinentCard {
 
@@ -11,14 +10,14 @@ public class GoForTheHeadCard : EighthContinentCard {
 		type = EighthContinentCard.TYPE_ENEMY_SPECIFIC;
 		damage = 2;
 		protection = 2;
-		speed = Card.SPEED_NORMAL;
+		speed = Card.SPEED_MEDIUM;
 		maxUses = 2;
 		cooldown = 3;
 		iconElementName = "earwig"; // an icon to highlight the head in question
 		
 		// this effect applies to insects only
 		afterHitEffect = new Effect();
-		afterHitEffect.appliesTo = Effect.OPPONENT;
+		afterHitEffect.appliesTo = Effect.APPLIES_TO_OPPONENTS_CARD;
 		afterHitEffect.result = new AlterCardSpeedEffectResult(-1, "opponent's");
 		afterHitEffect.condition = new AsFastAsEffectCondition();
 	}

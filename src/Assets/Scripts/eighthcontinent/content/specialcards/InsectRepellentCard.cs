@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityUtils;
 
 public class InsectRepellentCard : EighthContinentCard {
 
@@ -18,7 +17,7 @@ public class InsectRepellentCard : EighthContinentCard {
 		
 		// this effect applies to insects
 		duringHitEffect = new Effect();
-		duringHitEffect.appliesTo = Effect.HERO;
+		duringHitEffect.appliesTo = Effect.APPLIES_TO_SELF;
 		duringHitEffect.result = new ReduceDamageEffectResult(100, "Opponent recoils;\nyou avoid all damage");
 		duringHitEffect.condition = new AlwaysEffectCondition();
 	}

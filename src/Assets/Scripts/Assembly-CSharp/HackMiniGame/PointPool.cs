@@ -1,0 +1,7 @@
+public class PointPool
+{
+	public static Point GetFromPool()
+	{
+		return new Point();
+	}
+}

@@ -1,0 +1,6 @@
+public enum BrowserFontStyle {
+	NORMAL,
+	BOLD,
+	ITALIC,
+	BOLDITALIC
+}

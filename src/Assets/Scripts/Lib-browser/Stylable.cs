@@ -1,0 +1,5 @@
+/// <summary>
+/// Something that takes a Style.
+/// </summary>
+public interface Stylable {
+}

@@ -1,0 +1,6 @@
+public interface ScavengeTheme
+{
+	string GetBackgroundName();
+	UnityEngine.Color GetBackgroundColor();
+	ScavengeBoardPiece GeneratePiece(int difficulty);
+}

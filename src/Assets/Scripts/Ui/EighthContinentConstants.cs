@@ -1,0 +1,3 @@
+public class EighthContinentConstants {
+	public const string VERSION = "1.0.7";
+}

@@ -1,0 +1,5 @@
+/**
+ * Something the player uses to choose an option.
+ */
+public interface OptionSelector {
+}

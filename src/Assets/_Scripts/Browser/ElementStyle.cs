@@ -1,0 +1,5 @@
+public enum ElementStyle {
+	TOP_LEFT,
+	TOP_RIGHT,
+	CENTRE
+}

@@ -1,0 +1,5 @@
+/**
+ * An object that moves.
+ */
+public interface DynamicObject {
+}

@@ -1,0 +1,5 @@
+/**
+ * A particle that is shown with Futile nodes.
+ */
+public interface FutileParticle {
+}

@@ -1,0 +1,5 @@
+/**
+ * A short-lived moving object of a particle effect.
+ */
+public interface Particle {
+}

@@ -1,0 +1,10 @@
+public enum PdaPageId
+{
+	NONE,
+	HOME,
+	INVENTORY,
+	COMBAT_CARD_DECK,
+	JOURNAL_CONTENTS,
+	JOURNAL,
+	DIARY
+}

@@ -1,0 +1,6 @@
+/**
+ * Creates cards from their ids.
+ */
+public interface CardFactory {
+	Card Create(string cardId);
+}

@@ -1,0 +1,6 @@
+/**
+ * Something that happens to the player or the story when a page is visited.
+ */
+public interface PageVisitAction {
+	void PerformAction(Bookmark bookmark);
+}

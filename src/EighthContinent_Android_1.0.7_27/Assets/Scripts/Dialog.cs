@@ -1,0 +1,4 @@
+public interface Dialog
+{
+	float GetAspectRatio();
+}

@@ -1,0 +1,5 @@
+public enum ScreenId
+{
+	TITLE,
+	GAME
+}
