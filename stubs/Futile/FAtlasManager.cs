@@ -37,7 +37,7 @@ public class FAtlasManager
 	}
 
 	// The font's glyphs are not drawn: a label measures its text from the size in the font's name.
-	public void LoadFont(string name, string elementName, string configPath, float offsetX, float offsetY)
+	public void LoadFont(string name)
 	{
 		_fontNames.Add(name);
 	}

@@ -24,6 +24,11 @@ public class FTouchManager
 		}
 	}
 
+	public List<FSingleTouchableInterface> GetSingleTouchTargets()
+	{
+		return new List<FSingleTouchableInterface>(_singleTouchables);
+	}
+
 	public void HandleTouch(Vector2 position, TouchPhase phase)
 	{
 		FTouch touch = new FTouch(position, phase);

@@ -33,9 +33,10 @@ public class Futile : MonoBehaviour
 
 	void Update()
 	{
-		if (screen != null) {
-			screen.Update();
+		if (_futileParams == null) {
+			return;
 		}
+		screen.Update();
 		if (SignalUpdate != null) {
 			SignalUpdate();
 		}

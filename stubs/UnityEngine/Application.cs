@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Application (Unity is not rebuilt here): Quit ends the host's loop.
+// Stand-in for UnityEngine.Application (Unity is not rebuilt here): Quit ends the host's loop and, as
+// Unity does on quitting, writes PlayerPrefs out.
 namespace UnityEngine
 {
 	public static class Application
@@ -8,6 +9,7 @@ namespace UnityEngine
 		public static void Quit()
 		{
 			isQuitting = true;
+			PlayerPrefs.Save();
 		}
 
 		internal static void Reset()

@@ -92,10 +92,9 @@ public class BookmarkSaveLoadTests
 	}
 
 	[Fact]
-	public void NothingSavedGivesAFreshTitleBookmarkAndEmptyPracticeStats()
+	public void NothingSavedGivesNoBookmarksAndEmptyPracticeStats()
 	{
-		EighthContinentBookmark title = Preferences.LoadTitleBookmark();
-		Assert.True(title.IsFlagged(EighthContinentBookmark.FLAG_TITLE));
+		Assert.Null(Preferences.LoadTitleBookmark());
 		Assert.Equal(-1, Preferences.GetContinueBookmarkSlotIndex());
 
 		MiniGamePracticeStats stats = Preferences.LoadMiniGamePracticeStats("fightPracticeStats");

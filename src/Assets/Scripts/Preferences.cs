@@ -33,15 +33,12 @@ public class Preferences
 
 	// Bookmarks
 
+	/**
+	 * The bookmark of the title pages, or null before one is saved.
+	 */
 	public static EighthContinentBookmark LoadTitleBookmark()
 	{
-		EighthContinentBookmark bookmark = LoadBookmark(TITLE_BOOKMARK_KEY_PREFIX);
-		if (bookmark == null)
-		{
-			bookmark = new EighthContinentBookmark();
-			bookmark.SetFlag(EighthContinentBookmark.FLAG_TITLE);
-		}
-		return bookmark;
+		return LoadBookmark(TITLE_BOOKMARK_KEY_PREFIX);
 	}
 
 	public static void SaveTitleBookmark(EighthContinentBookmark bookmark)

@@ -104,6 +104,19 @@ public class DoublePageBrowser : FContainerBrowser
 		return true; //Success!
     }
     
+    //Pages are shown two at a time, so paging steps two pages
+    public override void NextPage() {
+    	if (currentPageIndex < pageContainerList.Count - 2 && !isPagingLocked) {
+    		DisplayPage(currentPageIndex + 2);
+    	}
+    }
+    
+    public override void PreviousPage() {
+    	if (currentPageIndex > 0 && !isPagingLocked) {
+    		DisplayPage(currentPageIndex - 2);
+    	}
+    }
+    
     public override void SetSize(float width, float height, float leftMarginFraction, float topMarginFraction, float rightMarginFraction, float bottomMarginFraction) {
     	this.width = width;
 		this.height = height;

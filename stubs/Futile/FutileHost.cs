@@ -1,0 +1,106 @@
+// Part of the Futile replacement, for the host only (the example and the tests): it steps the player
+// loop at a fixed frame time, hands in the user's touches as Futile would get them, and describes
+// what is on screen: the visible labels, top to bottom, and the touchable images that have no label.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using UnityEngine;
+
+public static class FutileHost
+{
+	public const float FRAME_SECONDS = 1f / 30f;
+
+	public static void Step()
+	{
+		PlayerLoop.Step(FRAME_SECONDS);
+	}
+
+	public static void Wait(float seconds)
+	{
+		int frames = (int) Math.Ceiling(seconds / FRAME_SECONDS - 0.001f);
+		for (int i = 0; i < frames && !Application.isQuitting; i++) {
+			Step();
+		}
+	}
+
+	public static void Resize(int width, int height)
+	{
+		Screen.SetResolution(width, height, false);
+		Step();
+	}
+
+	public static void Tap(Vector2 position)
+	{
+		Futile.touchManager.HandleTouch(position, TouchPhase.Began);
+		Step();
+		Futile.touchManager.HandleTouch(position, TouchPhase.Ended);
+		Step();
+	}
+
+	// Taps the visible label that holds the text; false if there is none.
+	public static bool Tap(string text)
+	{
+		FLabel label = Futile.stage.FindVisibleLabel(text);
+		if (label == null) {
+			return false;
+		}
+		Tap(label.GetGlobalCentre());
+		return true;
+	}
+
+	public static void Swipe(Vector2 from, Vector2 to)
+	{
+		const int MOVES = 5;
+		Futile.touchManager.HandleTouch(from, TouchPhase.Began);
+		Step();
+		for (int i = 1; i <= MOVES; i++) {
+			Futile.touchManager.HandleTouch(from + (to - from) * (i / (float) MOVES), TouchPhase.Moved);
+			Step();
+		}
+		Futile.touchManager.HandleTouch(to, TouchPhase.Ended);
+		Step();
+	}
+
+	public static List<string> DescribeScreen()
+	{
+		List<string> lines = new List<string>();
+		foreach (FLabel label in Futile.stage.GetVisibleLabels()) {
+			lines.Add(label.text.Replace("\r", "").Replace("\n", " / ") + "  @ " + Describe(label.GetGlobalCentre()));
+		}
+		foreach (FSingleTouchableInterface target in Futile.touchManager.GetSingleTouchTargets()) {
+			FContainer node = target as FContainer;
+			if (node == null || node.stage == null || !node.IsAncestryVisible() || node.GetConcatenatedAlpha() < 0.01f || HasLabel(node) || HasLabel(node.container)) {
+				continue;
+			}
+			for (int i = 0; i < node.GetChildCount(); i++) {
+				FSprite sprite = node.GetChildAt(i) as FSprite;
+				if (sprite != null) {
+					Vector2 centre = sprite.LocalToGlobal(Vector2.zero);
+					if (Math.Abs(centre.x) <= Futile.screen.halfWidth && Math.Abs(centre.y) <= Futile.screen.halfHeight) {
+						lines.Add("[" + sprite.element.name + "]  @ " + Describe(centre));
+					}
+					break;
+				}
+			}
+		}
+		return lines;
+	}
+
+	static bool HasLabel(FContainer node)
+	{
+		if (node == null) {
+			return false;
+		}
+		for (int i = 0; i < node.GetChildCount(); i++) {
+			if (node.GetChildAt(i) is FLabel) {
+				return true;
+			}
+		}
+		return false;
+	}
+
+	static string Describe(Vector2 point)
+	{
+		return string.Format(CultureInfo.InvariantCulture, "({0:0}, {1:0})", point.x, point.y);
+	}
+}

@@ -1,0 +1,62 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Starts the game as the example does (a scene with Futile and the game's behaviour on the stand-in
+// player loop) and drives it with the stand-ins' touch helpers.
+public static class Game
+{
+	public static string NewPrefsFile()
+	{
+		return Path.GetTempFileName();
+	}
+
+	// Starts the game, as a new run of the program on the PlayerPrefs file, and waits for the game screen.
+	public static void Start(string prefsFile, int width = 1024, int height = 768)
+	{
+		PlayerLoop.Reset();
+		PlayerPrefs.Open(prefsFile);
+		AudioSource.TakeStartedSounds();
+		Screen.SetResolution(width, height, false);
+		GameObject scene = new GameObject("EighthContinent");
+		scene.AddComponent<Futile>();
+		scene.AddComponent<EighthContinentBehaviour>();
+		FutileHost.Wait(2.5f);
+	}
+
+	public static EighthContinentBehaviour Behaviour { get { return EighthContinentBehaviour.INSTANCE; } }
+	public static EighthContinentBookmark Bookmark { get { return EighthContinentBehaviour.INSTANCE.currentBookmark; } }
+
+	public static bool Shows(string text)
+	{
+		return Futile.stage.FindVisibleLabel(text) != null;
+	}
+
+	public static void Tap(string text)
+	{
+		Assert.True(FutileHost.Tap(text), "no visible label holds \"" + text + "\": " + string.Join(" | ", FutileHost.DescribeScreen()));
+		FutileHost.Wait(1f);
+	}
+
+	// Taps the button of the current page's option that leads to the page.
+	public static void Choose(string pageId)
+	{
+		Option option = Behaviour.story.GetPage(Bookmark.GetCurrentPageId()).GetOptionList().First(o => o.GetTargetPageId() == pageId);
+		FLabel label = Futile.stage.GetVisibleLabels().FirstOrDefault(l => option.GetText().StartsWith(l.text));
+		Assert.True(label != null, "no option to " + pageId + " on screen: " + string.Join(" | ", FutileHost.DescribeScreen()));
+		FutileHost.Tap(label.GetGlobalCentre());
+		FutileHost.Wait(1f);
+		Assert.Equal(pageId, Bookmark.GetCurrentPageId());
+	}
+
+	// From the title: a new game in the slot, on to page 001.
+	public static void StartNewGame(int slot)
+	{
+		Tap("New game");
+		Tap("Choose your bookmark");
+		FutileHost.Tap(Futile.stage.GetVisibleLabels().Where(l => l.text == "<Empty>" || l.text.Contains(" - ")).ElementAt(slot).GetGlobalCentre());
+		Tap("Use selected slot");
+		Tap("Begin your adventure");
+	}
+}

@@ -1,0 +1,140 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The start, a new game, reading and choosing, death and autosave, driven through touches.
+public class GameStartTests
+{
+	readonly string prefsFile = Game.NewPrefsFile();
+
+	[Fact]
+	public void StartsOnTheCoverAndOpensToTheTitleAndTheGameScreen()
+	{
+		PlayerLoop.Reset();
+		PlayerPrefs.Open(prefsFile);
+		Screen.SetResolution(1024, 768, false);
+		GameObject scene = new GameObject("EighthContinent");
+		scene.AddComponent<Futile>();
+		scene.AddComponent<EighthContinentBehaviour>();
+		FutileHost.Wait(0.2f);
+		Assert.True(Game.Shows("Surviving the Eighth Continent"));
+		Assert.False(Game.Shows("New game"));
+
+		FutileHost.Wait(2.3f);
+		Assert.True(Game.Shows("New game"));
+		Assert.True(Game.Shows("Extras"));
+		Assert.Contains(FutileHost.DescribeScreen(), line => line.StartsWith("[options_icon]"));
+		Assert.Contains(FutileHost.DescribeScreen(), line => line.StartsWith("[settings_icon]"));
+		Assert.True(Game.Bookmark.IsFlagged("title"));
+		Assert.Equal("title_landscape", Game.Bookmark.GetCurrentPageId());
+	}
+
+	[Fact]
+	public void ANewGameStartsInTheChosenSlotOnPage001WithItsChapterToast()
+	{
+		Game.Start(prefsFile, 768, 1024);
+		Assert.Equal("title_portrait", Game.Bookmark.GetCurrentPageId());
+		Game.Tap("New game");
+		Game.Tap("Choose your bookmark");
+		Game.Tap("Use selected slot");
+		Assert.True(Game.Shows("Please choose a bookmark"));
+		FutileHost.Tap(Futile.stage.GetVisibleLabels().Where(l => l.text == "<Empty>").ElementAt(2).GetGlobalCentre());
+		Game.Tap("Use selected slot");
+		Game.Tap("Begin your adventure");
+		Assert.Equal("001", Game.Bookmark.GetCurrentPageId());
+		Assert.True(Game.Shows("Chapter 1: End-Day".Replace(" End", "\nEnd")));
+		Assert.Equal(50, Game.Bookmark.GetCurrentBodyPoints());
+		Assert.Equal(2, Preferences.GetContinueBookmarkSlotIndex());
+		Assert.Contains(AudioSource.TakeStartedSounds(), sound => sound.StartsWith("sounds/earthquake"));
+	}
+
+	[Fact]
+	public void ReadingFollowsTheOptionsThatTheBookmarkAllows()
+	{
+		Game.Start(prefsFile);
+		Game.StartNewGame(0);
+		foreach (string pageId in new[] { "027", "002", "028", "030", "031", "034", "077", "035", "037", "038", "040", "003", "004", "007", "008" }) {
+			Game.Choose(pageId);
+		}
+		Assert.False(Game.Bookmark.GetInventory().Contains(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));
+		Game.Choose("009");
+		// Only the place not yet searched, and the way back, are offered.
+		Assert.False(Game.Shows("Look where you remember"));
+		Assert.True(Game.Shows("Run as far as you can"));
+		Game.Choose("010");
+		Game.Choose("011");
+		Game.Choose("045");
+		Assert.True(Game.Bookmark.IsFlagged("pda"));
+		Assert.NotNull(Game.Behaviour.pda);
+		Assert.Equal(3, Game.Bookmark.GetInventory().GetItemCount(EighthContinentInventoryItemFactory.ITEM_ID_PROVISIONS));
+		Assert.True(Game.Bookmark.GetInventory().Contains(EighthContinentInventoryItemFactory.ITEM_ID_DADS_BINOCULARS));
+
+		// A resize to portrait keeps the page.
+		FutileHost.Resize(768, 1024);
+		FutileHost.Wait(1f);
+		Assert.Equal("045", Game.Bookmark.GetCurrentPageId());
+		Assert.True(Game.Shows("Finished looking at your stuff?"));
+	}
+}
+
+public class PagingTests
+{
+	readonly string prefsFile = Game.NewPrefsFile();
+
+	static Vector2 Touchable(string element)
+	{
+		string line = FutileHost.DescribeScreen().First(l => l.StartsWith("[" + element + "]"));
+		string[] xy = line.Substring(line.IndexOf('(') + 1).TrimEnd(')').Split(',');
+		return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
+	}
+
+	[Fact]
+	public void ALongPagePagesOnWithTapsSwipesArrowsAndIndicators()
+	{
+		Game.Start(prefsFile);
+		Game.StartNewGame(0);
+		FutileHost.Resize(240, 320);
+		Game.Bookmark.RecordPageVisited("1048");
+		Game.Behaviour.GoToPage("1073");
+		FutileHost.Wait(1f);
+		Assert.True(Game.Shows("Peruse the items"));
+		Assert.False(Game.Shows("You've finished here."));
+
+		// a tap on the right of the page, away from the buttons
+		FutileHost.Tap(new Vector2(112, 0));
+		Assert.True(Game.Shows("You've finished here."));
+		Assert.False(Game.Shows("Peruse the items"));
+
+		FutileHost.Swipe(new Vector2(-112, 0), new Vector2(0, 0));
+		Assert.True(Game.Shows("Peruse the items"));
+
+		FutileHost.Tap(Touchable("arrow_right"));
+		Assert.True(Game.Shows("You've finished here."));
+		FutileHost.Tap(Touchable("arrow_left"));
+		Assert.True(Game.Shows("Peruse the items"));
+
+		FutileHost.Tap(Touchable("radio_button"));
+		Assert.True(Game.Shows("You've finished here."));
+	}
+
+	[Fact]
+	public void TheOpenBookPagesOnTwoPagesAtATime()
+	{
+		Game.Start(prefsFile);
+		Game.StartNewGame(0);
+		FutileHost.Resize(480, 200);
+		Game.Bookmark.RecordPageVisited("1048");
+		Game.Behaviour.GoToPage("1073");
+		FutileHost.Wait(1f);
+		Assert.True(Game.Shows("Peruse the items"));
+		Assert.True(Game.Shows("Where's this"));
+		Assert.False(Game.Shows("You've finished here."));
+
+		FutileHost.Tap(Touchable("arrow_right"));
+		Assert.False(Game.Shows("Peruse the items"));
+		Assert.False(Game.Shows("Where's this"));
+		Assert.True(Game.Shows("You've finished here."));
+		FutileHost.Tap(Touchable("arrow_left"));
+		Assert.True(Game.Shows("Peruse the items"));
+	}
+}
