@@ -1,6 +1,6 @@
 // The host's part, played in place of Unity: builds the scene (a game object with Futile and the game's
 // EighthContinentBehaviour), steps the player loop, hands in the user's touches and, after each command,
-// prints what is on screen and the sounds started since the command before.
+// prints what is on screen, the sounds started since the command before and what is playing now.
 //
 //   dotnet run --project example -- [WIDTH HEIGHT]
 //
@@ -107,6 +107,9 @@ public static class Program
 		}
 		foreach (string sound in AudioSource.TakeStartedSounds()) {
 			Console.WriteLine("  sound: " + sound);
+		}
+		foreach (string sound in AudioSource.DescribePlaying()) {
+			Console.WriteLine("  playing: " + sound);
 		}
 	}
 }

@@ -64,19 +64,20 @@ public static class FutileHost
 	public static List<string> DescribeScreen()
 	{
 		List<string> lines = new List<string>();
-		foreach (FLabel label in Futile.stage.GetVisibleLabels()) {
+		List<FLabel> labels = Futile.stage.GetVisibleLabels();
+		foreach (FLabel label in labels) {
 			lines.Add(label.text.Replace("\r", "").Replace("\n", " / ") + "  @ " + Describe(label.GetGlobalCentre()));
 		}
 		foreach (FSingleTouchableInterface target in Futile.touchManager.GetSingleTouchTargets()) {
 			FContainer node = target as FContainer;
-			if (node == null || node.stage == null || !node.IsAncestryVisible() || node.GetConcatenatedAlpha() < 0.01f || HasLabel(node) || HasLabel(node.container)) {
+			if (node == null || node.stage == null || !node.IsAncestryVisible() || node.GetConcatenatedAlpha() < 0.01f) {
 				continue;
 			}
 			for (int i = 0; i < node.GetChildCount(); i++) {
 				FSprite sprite = node.GetChildAt(i) as FSprite;
 				if (sprite != null) {
 					Vector2 centre = sprite.LocalToGlobal(Vector2.zero);
-					if (Math.Abs(centre.x) <= Futile.screen.halfWidth && Math.Abs(centre.y) <= Futile.screen.halfHeight) {
+					if (Math.Abs(centre.x) <= Futile.screen.halfWidth && Math.Abs(centre.y) <= Futile.screen.halfHeight && !labels.Exists(label => IsLabelled(node, sprite, label))) {
 						lines.Add("[" + sprite.element.name + "]  @ " + Describe(centre));
 					}
 					break;
@@ -86,17 +87,28 @@ public static class FutileHost
 		return lines;
 	}
 
-	static bool HasLabel(FContainer node)
+	// Whether the label is the touchable's own: inside it, or beside it in its container and over its image.
+	static bool IsLabelled(FContainer node, FSprite sprite, FLabel label)
 	{
-		if (node == null) {
+		if (label.container == node) {
+			return true;
+		}
+		return label.container == node.container && Covers(sprite, label.GetGlobalCentre());
+	}
+
+	// Whether the sprite's image covers the point on screen (a full-screen image is taken to cover none).
+	static bool Covers(FSprite sprite, Vector2 point)
+	{
+		Rect rect = sprite.textureRect;
+		Vector2 corner = sprite.LocalToGlobal(new Vector2(rect.xMin, rect.yMin));
+		Vector2 opposite = sprite.LocalToGlobal(new Vector2(rect.xMax, rect.yMax));
+		float width = Math.Abs(opposite.x - corner.x);
+		float height = Math.Abs(opposite.y - corner.y);
+		if (width >= Futile.screen.width && height >= Futile.screen.height) {
 			return false;
 		}
-		for (int i = 0; i < node.GetChildCount(); i++) {
-			if (node.GetChildAt(i) is FLabel) {
-				return true;
-			}
-		}
-		return false;
+		return point.x >= Math.Min(corner.x, opposite.x) && point.x <= Math.Max(corner.x, opposite.x)
+			&& point.y >= Math.Min(corner.y, opposite.y) && point.y <= Math.Max(corner.y, opposite.y);
 	}
 
 	static string Describe(Vector2 point)

@@ -139,11 +139,6 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 			return;
 		}
 		currentDialog = CreateDialog(dialogId);
-		if (currentDialog == null)
-		{
-			Debug.Log("No dialog for " + dialogId);
-			return;
-		}
 
 		// the background blocks touches to everything beneath the dialog
 		dialogBackground = new ChangeColorButton("dialog_layer_background", Color.black, Color.black);
@@ -156,6 +151,25 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 
 	protected FContainerDialog CreateDialog (DialogId dialogId)
 	{
+		switch (dialogId)
+		{
+		case DialogId.OPTIONS:
+			return new OptionsDialog();
+		case DialogId.SETTINGS:
+			return new SettingsDialog();
+		case DialogId.SAVE_BOOKMARK:
+			return new SaveBookmarkDialog();
+		case DialogId.LOAD_BOOKMARK:
+			return new LoadBookmarkDialog();
+		case DialogId.HELP:
+			return new GameHelpDialog();
+		case DialogId.CREDITS:
+			return new CreditsDialog();
+		case DialogId.FIGHT_HELP:
+			return new FightHelpDialog();
+		case DialogId.HACK_HELP:
+			return new HackHelpDialog();
+		}
 		return null;
 	}
 
