@@ -9,17 +9,11 @@ public class DialogTests
 
 	static void OpenOptions()
 	{
-		FutileHost.Tap(Touchable("options_icon"));
+		FutileHost.Tap(Game.Touchable("options_icon"));
 		FutileHost.Wait(1f);
 		Assert.True(Game.Shows("Resume"));
 	}
 
-	public static Vector2 Touchable(string element)
-	{
-		string line = FutileHost.DescribeScreen().First(l => l.StartsWith("[" + element + "]"));
-		string[] xy = line.Substring(line.IndexOf('(') + 1).TrimEnd(')').Split(',');
-		return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
-	}
 
 	static void TapSlot(int slot)
 	{
@@ -41,7 +35,7 @@ public class DialogTests
 		OpenOptions();
 		Game.Tap("Help");
 		Assert.True(Game.Shows("How to play"));
-		FutileHost.Tap(Touchable("cross"));
+		FutileHost.Tap(Game.Touchable("cross"));
 		Assert.False(Game.Behaviour.IsDialogOpen());
 		OpenOptions();
 		Game.Tap("Credits");

@@ -59,4 +59,27 @@ public static class Game
 		Tap("Use selected slot");
 		Tap("Begin your adventure");
 	}
+
+	// From the title: a new game played on to page 045, where the PDA is given.
+	public static void PlayTo045()
+	{
+		StartNewGame(0);
+		foreach (string pageId in new[] { "027", "002", "028", "030", "031", "034", "077", "035", "037", "038", "040", "003", "004", "007", "008", "009", "010", "011", "045" }) {
+			Choose(pageId);
+		}
+	}
+
+	// The centre of the first touchable image of the element that the screen shows.
+	public static Vector2 Touchable(string element)
+	{
+		string line = FutileHost.DescribeScreen().First(l => l.StartsWith("[" + element + "]"));
+		string[] xy = line.Substring(line.IndexOf('(') + 1).TrimEnd(')').Split(',');
+		return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
+	}
+
+	public static void TapTouchable(string element)
+	{
+		FutileHost.Tap(Touchable(element));
+		FutileHost.Wait(1f);
+	}
 }

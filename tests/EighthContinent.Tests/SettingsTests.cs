@@ -9,7 +9,7 @@ public class SettingsTests
 
 	static void OpenSettings()
 	{
-		FutileHost.Tap(DialogTests.Touchable("settings_icon"));
+		FutileHost.Tap(Game.Touchable("settings_icon"));
 		FutileHost.Wait(1f);
 		Assert.True(Game.Shows("Mute sound"));
 	}

@@ -18,6 +18,9 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 	public const int NEW_BOOKMARK_BODY_POINTS = 50;
 	public const int NEW_BOOKMARK_MIND_POINTS = 50;
 	public const int NEW_BOOKMARK_CASH = 0;
+	public const int NEW_BOOKMARK_JOURNAL_ENTRY_COUNT = 20;
+	public const string JOURNAL_ENTRY_RESOURCE_PATH = "journal/";
+	public const int NEW_BOOKMARK_DECRYPTION_CHARGES = 3;
 
 	public const float TOAST_SECONDS = 3.0f;
 	public const float ACHIEVEMENT_POPUP_SECONDS = 4.0f;
@@ -284,7 +287,9 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 
 	/**
 	 * A new game's bookmark: full body and mind, no cash, an empty deck (the
-	 * story deals the first cards).
+	 * story deals the first cards), and the father's encrypted journal, each
+	 * entry harder to decrypt than the one before, with a full charge of the
+	 * decryption module.
 	 */
 	public EighthContinentBookmark CreateNewBookmark ()
 	{
@@ -295,6 +300,11 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		bookmark.SetMaxMindPoints(NEW_BOOKMARK_MIND_POINTS);
 		bookmark.SetCurrentMindPoints(NEW_BOOKMARK_MIND_POINTS);
 		bookmark.SetCash(NEW_BOOKMARK_CASH);
+		for (int i = 0; i < NEW_BOOKMARK_JOURNAL_ENTRY_COUNT; i++)
+		{
+			bookmark.AddJournalEntry(JournalEntry.CreateNewInstance(JOURNAL_ENTRY_RESOURCE_PATH + (i + 1), i / 2 + 1));
+		}
+		bookmark.decryptionCharges = NEW_BOOKMARK_DECRYPTION_CHARGES;
 		return bookmark;
 	}
 }

@@ -530,6 +530,7 @@ public class Pda : SizedFContainer, FSingleTouchableInterface
 		GoTweenConfig exitGoTweenConfig = new GoTweenConfig();
 		exitGoTweenConfig.floatProp("x", batteryContainer.x);
 		exitGoTweenConfig.floatProp("alpha", 0);
+		exitGoTweenConfig.onComplete(BatteryChargingAnimationComplete);
 		
 		GoTweenChain chain = new GoTweenChain();
 		chain.append(new GoTween(batteryContainer, 0.5f, enterGoTweenConfig));

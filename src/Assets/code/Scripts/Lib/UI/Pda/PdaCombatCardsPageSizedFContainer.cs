@@ -111,7 +111,7 @@ public class PdaCombatCardsPageSizedFContainer : SizedFContainer
 		AddChild(deckContainer);
 		deckContainer.ArrangeCardFan();
 		deckContainer.SelectCard(0);
-		SetSelectedCard(0);
+		SetSelectedCard(deck.GetCardCount() > 0 ? 0 : -1);
 	}
 	
 	protected void HandleBackButtonSignalRelease(Button button)
