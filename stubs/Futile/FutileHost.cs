@@ -1,6 +1,7 @@
 // Part of the Futile replacement, for the host only (the example and the tests): it steps the player
 // loop at a fixed frame time, hands in the user's touches as Futile would get them, and describes
-// what is on screen: the visible labels, top to bottom, and the touchable images that have no label.
+// what is on screen: the visible labels, top to bottom, the touchable images that have no label, and
+// the small images beside a label (a tick, an icon).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -84,7 +85,35 @@ public static class FutileHost
 				}
 			}
 		}
+		List<FSingleTouchableInterface> targets = Futile.touchManager.GetSingleTouchTargets();
+		foreach (FNode node in Futile.stage.UpdateDepths()) {
+			FContainer container = node as FContainer;
+			if (container == null || targets.Contains(container as FSingleTouchableInterface)) {
+				continue;
+			}
+			float lineHeight = 0;
+			for (int i = 0; i < container.GetChildCount(); i++) {
+				FLabel label = container.GetChildAt(i) as FLabel;
+				if (label != null && labels.Contains(label)) {
+					lineHeight = Math.Max(lineHeight, label.GetPointHeight() * Scale(label));
+				}
+			}
+			for (int i = 0; i < container.GetChildCount() && lineHeight > 0; i++) {
+				FSprite sprite = container.GetChildAt(i) as FSprite;
+				if (sprite != null && sprite.isVisible && sprite.GetConcatenatedAlpha() >= 0.01f
+					&& Math.Max(sprite.element.sourceSize.x, sprite.element.sourceSize.y) * Math.Abs(sprite.scale) * Scale(sprite) <= 3 * lineHeight) {
+					lines.Add("(" + sprite.element.name + ")  @ " + Describe(sprite.LocalToGlobal(Vector2.zero)));
+				}
+			}
+		}
 		return lines;
+	}
+
+	// The scale from the node's container's space to the screen.
+	static float Scale(FNode node)
+	{
+		Vector2 origin = node.LocalToGlobal(Vector2.zero);
+		return (node.LocalToGlobal(new Vector2(1, 0)) - origin).magnitude / Math.Max(1e-6f, Math.Abs(node.scaleX));
 	}
 
 	// Whether the label is the touchable's own: inside it, or beside it in its container and over its image.
