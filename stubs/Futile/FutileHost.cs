@@ -77,7 +77,7 @@ public static class FutileHost
 			for (int i = 0; i < node.GetChildCount(); i++) {
 				FSprite sprite = node.GetChildAt(i) as FSprite;
 				if (sprite != null) {
-					Vector2 centre = sprite.LocalToGlobal(Vector2.zero);
+					Vector2 centre = Centre(sprite);
 					if (Math.Abs(centre.x) <= Futile.screen.halfWidth && Math.Abs(centre.y) <= Futile.screen.halfHeight && !labels.Exists(label => IsLabelled(node, sprite, label))) {
 						lines.Add("[" + sprite.element.name + "]  @ " + Describe(centre));
 					}
@@ -102,11 +102,17 @@ public static class FutileHost
 				FSprite sprite = container.GetChildAt(i) as FSprite;
 				if (sprite != null && sprite.isVisible && sprite.GetConcatenatedAlpha() >= 0.01f
 					&& Math.Max(sprite.element.sourceSize.x, sprite.element.sourceSize.y) * Math.Abs(sprite.scale) * Scale(sprite) <= 3 * lineHeight) {
-					lines.Add("(" + sprite.element.name + ")  @ " + Describe(sprite.LocalToGlobal(Vector2.zero)));
+					lines.Add("(" + sprite.element.name + ")  @ " + Describe(Centre(sprite)));
 				}
 			}
 		}
 		return lines;
+	}
+
+	static Vector2 Centre(FSprite sprite)
+	{
+		Rect rect = sprite.textureRect;
+		return sprite.LocalToGlobal(new Vector2(rect.x + rect.width / 2f, rect.y + rect.height / 2f));
 	}
 
 	// The scale from the node's container's space to the screen.

@@ -994,6 +994,7 @@ public class FightingMiniGame : EighthContinentMiniGamePagelet, FSingleTouchable
 	protected void HandleGameOverButtonRelease (Button button)
 	{
 		// Save body points
+		if (!_practiceMode)
 		EighthContinentBehaviour.INSTANCE.currentBookmark.SetCurrentBodyPoints(fight.player.bodyPoints);
 		EighthContinentBehaviour.INSTANCE.currentBookmark.isFightInProgress = false;
 		

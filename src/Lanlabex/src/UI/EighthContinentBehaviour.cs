@@ -69,6 +69,8 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		soundPlayer = gameObject.AddComponent<SoundPlayer>();
 		singlePageBrowser = new EighthContinentSinglePageBrowser(UIConstants.STYLE);
 		doublePageBrowser = new EighthContinentDoublePageBrowser(UIConstants.STYLE);
+		// one page's pagelets, whichever browser shows it: a game goes on when the screen turns
+		doublePageBrowser.pageletRegistry = singlePageBrowser.pageletRegistry;
 		currentBookmark = Preferences.LoadTitleBookmark();
 		if (currentBookmark == null)
 		{
