@@ -1,7 +1,7 @@
 // Part of the Futile replacement, for the host only (the example and the tests): it steps the player
 // loop at a fixed frame time, hands in the user's touches as Futile would get them, and describes
 // what is on screen: the visible labels, top to bottom, the touchable images that have no label, and
-// the small images beside a label (a tick, an icon).
+// the small images beside a label (a tick, an icon) or standing alone as a piece of a board.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -85,6 +85,7 @@ public static class FutileHost
 				}
 			}
 		}
+		List<KeyValuePair<Vector2, string>> images = new List<KeyValuePair<Vector2, string>>();
 		List<FSingleTouchableInterface> targets = Futile.touchManager.GetSingleTouchTargets();
 		foreach (FNode node in Futile.stage.UpdateDepths()) {
 			FContainer container = node as FContainer;
@@ -98,13 +99,31 @@ public static class FutileHost
 					lineHeight = Math.Max(lineHeight, label.GetPointHeight() * Scale(label));
 				}
 			}
-			for (int i = 0; i < container.GetChildCount() && lineHeight > 0; i++) {
+			if (lineHeight == 0) {
+				// a piece: a container of images only shows as its first image, when that is small
+				for (int i = 0; i < container.GetChildCount(); i++) {
+					FSprite sprite = container.GetChildAt(i) as FSprite;
+					if (sprite != null) {
+						float size = Math.Max(sprite.element.sourceSize.x, sprite.element.sourceSize.y) * Math.Abs(sprite.scale) * Scale(sprite);
+						if (sprite.IsAncestryVisible() && sprite.stage != null && sprite.GetConcatenatedAlpha() >= 0.5f && size >= 12 && size <= 96 && !(container is FStage)) {
+							images.Add(new KeyValuePair<Vector2, string>(Centre(sprite), sprite.element.name));
+						}
+						break;
+					}
+				}
+				continue;
+			}
+			for (int i = 0; i < container.GetChildCount(); i++) {
 				FSprite sprite = container.GetChildAt(i) as FSprite;
 				if (sprite != null && sprite.isVisible && sprite.GetConcatenatedAlpha() >= 0.01f
 					&& Math.Max(sprite.element.sourceSize.x, sprite.element.sourceSize.y) * Math.Abs(sprite.scale) * Scale(sprite) <= 3 * lineHeight) {
-					lines.Add("(" + sprite.element.name + ")  @ " + Describe(Centre(sprite)));
+					images.Add(new KeyValuePair<Vector2, string>(Centre(sprite), sprite.element.name));
 				}
 			}
+		}
+		images.Sort((a, b) => Math.Abs(a.Key.y - b.Key.y) > 1f ? b.Key.y.CompareTo(a.Key.y) : a.Key.x.CompareTo(b.Key.x));
+		foreach (KeyValuePair<Vector2, string> image in images) {
+			lines.Add("(" + image.Value + ")  @ " + Describe(image.Key));
 		}
 		return lines;
 	}

@@ -11,6 +11,7 @@ namespace UnityEngine
 		public static float Tan(float f) { return (float) Math.Tan(f); }
 		public static float Min(float a, float b) { return a < b ? a : b; }
 		public static float Max(float a, float b) { return a > b ? a : b; }
+		public static float Ceil(float f) { return (float) Math.Ceiling(f); }
 
 		public static float Clamp(float value, float min, float max)
 		{

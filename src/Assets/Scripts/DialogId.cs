@@ -8,5 +8,6 @@ public enum DialogId
 	HELP,
 	CREDITS,
 	FIGHT_HELP,
-	HACK_HELP
+	HACK_HELP,
+	SCAVENGE_HELP
 }

@@ -174,6 +174,8 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 			return new FightHelpDialog();
 		case DialogId.HACK_HELP:
 			return new HackHelpDialog();
+		case DialogId.SCAVENGE_HELP:
+			return new ScavengeHelpDialog();
 		}
 		return null;
 	}
