@@ -144,7 +144,7 @@ public class ScavengeTests
 			Game.Behaviour.GoToPage(page);
 			FutileHost.Wait(1f);
 			Assert.True(Game.Shows("Tap to start"), page);
-			Assert.Single(Pieces(), p => p.Value.StartsWith("sparkle"));
+			Assert.True(Pieces().Count(p => p.Value.StartsWith("sparkle")) == 1, page + ": " + string.Join(" ", Pieces().Select(p => p.Value)));
 		}
 	}
 }
