@@ -43,7 +43,7 @@ public static class Game
 	public static void Choose(string pageId)
 	{
 		Option option = Behaviour.story.GetPage(Bookmark.GetCurrentPageId()).GetOptionList().First(o => o.GetTargetPageId() == pageId);
-		FLabel label = Futile.stage.GetVisibleLabels().FirstOrDefault(l => option.GetText().StartsWith(l.text));
+		FLabel label = Futile.stage.GetVisibleLabels().Where(l => option.GetText().StartsWith(l.text)).OrderByDescending(l => l.text.Length).FirstOrDefault();
 		Assert.True(label != null, "no option to " + pageId + " on screen: " + string.Join(" | ", FutileHost.DescribeScreen()));
 		FutileHost.Tap(label.GetGlobalCentre());
 		FutileHost.Wait(1f);
@@ -81,5 +81,19 @@ public static class Game
 	{
 		FutileHost.Tap(Touchable(element));
 		FutileHost.Wait(1f);
+	}
+
+	// Every node under the container, in draw order.
+	public static System.Collections.Generic.IEnumerable<FNode> Nodes(FContainer container)
+	{
+		for (int i = 0; i < container.GetChildCount(); i++) {
+			FNode child = container.GetChildAt(i);
+			yield return child;
+			if (child is FContainer) {
+				foreach (FNode node in Nodes((FContainer) child)) {
+					yield return node;
+				}
+			}
+		}
 	}
 }

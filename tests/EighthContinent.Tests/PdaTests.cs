@@ -17,23 +17,11 @@ public class PdaTests
 	// Taps the inventory slot that holds the item.
 	static void TapSlot(string itemId)
 	{
-		InventorySlotButton slot = Nodes(Futile.stage).OfType<InventorySlotButton>().First(b => b.inventorySlot.item.id == itemId);
+		InventorySlotButton slot = Game.Nodes(Futile.stage).OfType<InventorySlotButton>().First(b => b.inventorySlot.item.id == itemId);
 		FutileHost.Tap(slot.LocalToGlobal(Vector2.zero));
 		FutileHost.Wait(1f);
 	}
 
-	static System.Collections.Generic.IEnumerable<FNode> Nodes(FContainer container)
-	{
-		for (int i = 0; i < container.GetChildCount(); i++) {
-			FNode child = container.GetChildAt(i);
-			yield return child;
-			if (child is FContainer) {
-				foreach (FNode node in Nodes((FContainer) child)) {
-					yield return node;
-				}
-			}
-		}
-	}
 
 	static void PowerOn()
 	{

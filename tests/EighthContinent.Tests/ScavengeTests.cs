@@ -25,10 +25,14 @@ public class ScavengeTests
 	// The board's pieces by their places on screen, with the winning piece's sparkle.
 	static List<KeyValuePair<Vector2, string>> Pieces()
 	{
+		ScavengeBoard board = Game.Nodes(Futile.stage).OfType<ScavengeBoard>().Single();
+		Vector2 corner = board.LocalToGlobal(new Vector2(-160, -160));
+		Vector2 opposite = board.LocalToGlobal(new Vector2(160, 160));
 		return FutileHost.DescribeScreen().Where(l => l.StartsWith("("))
 			.Select(l => new KeyValuePair<Vector2, string>(Position(l), l.Substring(1, l.IndexOf(')') - 1)))
-			.Where(p => p.Value != "health_vial").ToList();
+			.Where(p => p.Key.x > corner.x && p.Key.x < opposite.x && p.Key.y > corner.y && p.Key.y < opposite.y).ToList();
 	}
+
 
 	static Vector2 Position(string line)
 	{

@@ -13,7 +13,8 @@ public class StoryModelTests
 
 	public StoryModelTests()
 	{
-		PlayerPrefs.Open(Path.GetTempFileName());
+		// the visit actions show their effects on the running game's screen
+		Game.Start(Path.GetTempFileName());
 		bookmark.deck = new EighthContinentDeck();
 		bookmark.SetMaxBodyPoints(50);
 		bookmark.SetCurrentBodyPoints(40);

@@ -20,5 +20,6 @@ public class AddInventoryItemPageVisitAction : PageVisitAction
 		{
 			bookmark.GetInventory().AddItem(this.itemId);
 		}
+		InventoryItemAddedAnimationEffectManager.INSTANCE.AddInventoryItemEffect(EighthContinentInventoryItemFactory.GetInstance(this.itemId), 0f, 0f, 0.5f);
 	}
 }
