@@ -88,53 +88,58 @@ public class PagingTests
 		return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
 	}
 
+	// The diary's contents: a heading and twenty-two options.
+	void ShowDiaryContents(int width, int height)
+	{
+		Game.Start(prefsFile);
+		FutileHost.Resize(width, height);
+		Game.Behaviour.GoToPage("diary_contents");
+		FutileHost.Wait(1f);
+	}
+
+	static string[] Options()
+	{
+		return Futile.stage.GetVisibleLabels().Select(l => l.text).Where(t => t.StartsWith("End-Day") || t.StartsWith("Return")).ToArray();
+	}
+
 	[Fact]
 	public void ALongPagePagesOnWithTapsSwipesArrowsAndIndicators()
 	{
-		Game.Start(prefsFile);
-		Game.StartNewGame(0);
-		FutileHost.Resize(240, 320);
-		Game.Bookmark.RecordPageVisited("1048");
-		Game.Behaviour.GoToPage("1073");
-		FutileHost.Wait(1f);
-		Assert.True(Game.Shows("Peruse the items"));
-		Assert.False(Game.Shows("You've finished here."));
+		ShowDiaryContents(240, 320);
+		string[] first = Options();
+		Assert.Contains("Return to Extras page", first);
 
 		// a tap on the right of the page, away from the buttons
 		FutileHost.Tap(new Vector2(112, 0));
-		Assert.True(Game.Shows("You've finished here."));
-		Assert.False(Game.Shows("Peruse the items"));
+		string[] second = Options();
+		Assert.NotEmpty(second);
+		Assert.Empty(second.Intersect(first));
 
 		FutileHost.Swipe(new Vector2(-112, 0), new Vector2(0, 0));
-		Assert.True(Game.Shows("Peruse the items"));
+		Assert.Equal(first, Options());
 
 		FutileHost.Tap(Touchable("arrow_right"));
-		Assert.True(Game.Shows("You've finished here."));
+		Assert.Equal(second, Options());
 		FutileHost.Tap(Touchable("arrow_left"));
-		Assert.True(Game.Shows("Peruse the items"));
+		Assert.Equal(first, Options());
 
 		FutileHost.Tap(Touchable("radio_button"));
-		Assert.True(Game.Shows("You've finished here."));
+		Assert.Equal(second, Options());
 	}
 
 	[Fact]
 	public void TheOpenBookPagesOnTwoPagesAtATime()
 	{
-		Game.Start(prefsFile);
-		Game.StartNewGame(0);
-		FutileHost.Resize(480, 200);
-		Game.Bookmark.RecordPageVisited("1048");
-		Game.Behaviour.GoToPage("1073");
-		FutileHost.Wait(1f);
-		Assert.True(Game.Shows("Peruse the items"));
-		Assert.True(Game.Shows("Where's this"));
-		Assert.False(Game.Shows("You've finished here."));
+		ShowDiaryContents(480, 200);
+		string[] first = Options();
+		Assert.Contains("Return to Extras page", first);
 
 		FutileHost.Tap(Touchable("arrow_right"));
-		Assert.False(Game.Shows("Peruse the items"));
-		Assert.False(Game.Shows("Where's this"));
-		Assert.True(Game.Shows("You've finished here."));
+		string[] next = Options();
+		Assert.NotEmpty(next);
+		// both pages turned: nothing of the first spread is left
+		Assert.Empty(next.Intersect(first));
 		FutileHost.Tap(Touchable("arrow_left"));
-		Assert.True(Game.Shows("Peruse the items"));
+		Assert.Equal(first, Options());
 	}
 }
