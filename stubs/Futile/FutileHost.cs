@@ -69,7 +69,8 @@ public static class FutileHost
 		foreach (FLabel label in labels) {
 			lines.Add(label.text.Replace("\r", "").Replace("\n", " / ") + "  @ " + Describe(label.GetGlobalCentre()));
 		}
-		foreach (FSingleTouchableInterface target in Futile.touchManager.GetSingleTouchTargets()) {
+		List<FSingleTouchableInterface> targets = Futile.touchManager.GetSingleTouchTargets();
+		foreach (FSingleTouchableInterface target in targets) {
 			FContainer node = target as FContainer;
 			if (node == null || node.stage == null || !node.IsAncestryVisible() || node.GetConcatenatedAlpha() < 0.01f) {
 				continue;
@@ -86,7 +87,6 @@ public static class FutileHost
 			}
 		}
 		List<KeyValuePair<Vector2, string>> images = new List<KeyValuePair<Vector2, string>>();
-		List<FSingleTouchableInterface> targets = Futile.touchManager.GetSingleTouchTargets();
 		foreach (FNode node in Futile.stage.UpdateDepths()) {
 			FContainer container = node as FContainer;
 			if (container == null || targets.Contains(container as FSingleTouchableInterface)) {

@@ -123,12 +123,12 @@ public class Preferences
 
 	public static bool IsWeatherEffectsEnabled()
 	{
-		return GetBool(WEATHER_EFFECTS_ENABLED_KEY, true);
+		return PlayerPrefsSerializationUtils.LoadBoolean("", WEATHER_EFFECTS_ENABLED_KEY, true);
 	}
 
 	public static void SetWeatherEffectsEnabled(bool enabled)
 	{
-		SetBool(WEATHER_EFFECTS_ENABLED_KEY, enabled);
+		PlayerPrefsSerializationUtils.SaveBoolean("", WEATHER_EFFECTS_ENABLED_KEY, enabled);
 	}
 
 	public static int GetPageTurnAnimation()
@@ -143,12 +143,12 @@ public class Preferences
 
 	public static bool IsPageTurnSoundEffectEnabled()
 	{
-		return GetBool(PAGE_TURN_SOUND_EFFECT_ENABLED_KEY, true);
+		return PlayerPrefsSerializationUtils.LoadBoolean("", PAGE_TURN_SOUND_EFFECT_ENABLED_KEY, true);
 	}
 
 	public static void SetPageTurnSoundEffectEnabled(bool enabled)
 	{
-		SetBool(PAGE_TURN_SOUND_EFFECT_ENABLED_KEY, enabled);
+		PlayerPrefsSerializationUtils.SaveBoolean("", PAGE_TURN_SOUND_EFFECT_ENABLED_KEY, enabled);
 	}
 
 	public static float GetVolume()
@@ -173,52 +173,52 @@ public class Preferences
 
 	public static bool IsTapPagingEnabled()
 	{
-		return GetBool(TAP_PAGING_ENABLED_KEY, true);
+		return PlayerPrefsSerializationUtils.LoadBoolean("", TAP_PAGING_ENABLED_KEY, true);
 	}
 
 	public static void SetTapPagingEnabled(bool enabled)
 	{
-		SetBool(TAP_PAGING_ENABLED_KEY, enabled);
+		PlayerPrefsSerializationUtils.SaveBoolean("", TAP_PAGING_ENABLED_KEY, enabled);
 	}
 
 	public static bool IsSwipePagingEnabled()
 	{
-		return GetBool(SWIPE_PAGING_ENABLED_KEY, true);
+		return PlayerPrefsSerializationUtils.LoadBoolean("", SWIPE_PAGING_ENABLED_KEY, true);
 	}
 
 	public static void SetSwipePagingEnabled(bool enabled)
 	{
-		SetBool(SWIPE_PAGING_ENABLED_KEY, enabled);
+		PlayerPrefsSerializationUtils.SaveBoolean("", SWIPE_PAGING_ENABLED_KEY, enabled);
 	}
 
 	public static bool IsMuteSound()
 	{
-		return GetBool(MUTE_SOUND_KEY, false);
+		return PlayerPrefsSerializationUtils.LoadBoolean("", MUTE_SOUND_KEY, false);
 	}
 
 	public static void SetMuteSound(bool mute)
 	{
-		SetBool(MUTE_SOUND_KEY, mute);
+		PlayerPrefsSerializationUtils.SaveBoolean("", MUTE_SOUND_KEY, mute);
 	}
 
 	public static bool IsMuteMusic()
 	{
-		return GetBool(MUTE_MUSIC_KEY, false);
+		return PlayerPrefsSerializationUtils.LoadBoolean("", MUTE_MUSIC_KEY, false);
 	}
 
 	public static void SetMuteMusic(bool mute)
 	{
-		SetBool(MUTE_MUSIC_KEY, mute);
+		PlayerPrefsSerializationUtils.SaveBoolean("", MUTE_MUSIC_KEY, mute);
 	}
 
 	public static bool IsKeepScreenAwake()
 	{
-		return GetBool(KEEP_SCREEN_AWAKE_KEY, false);
+		return PlayerPrefsSerializationUtils.LoadBoolean("", KEEP_SCREEN_AWAKE_KEY, false);
 	}
 
 	public static void SetKeepScreenAwake(bool keepScreenAwake)
 	{
-		SetBool(KEEP_SCREEN_AWAKE_KEY, keepScreenAwake);
+		PlayerPrefsSerializationUtils.SaveBoolean("", KEEP_SCREEN_AWAKE_KEY, keepScreenAwake);
 	}
 
 	public static float GetFontScaleProportion()
@@ -228,16 +228,6 @@ public class Preferences
 
 	public static void SetCompleted(bool completed)
 	{
-		SetBool(COMPLETED_KEY, completed);
-	}
-
-	protected static bool GetBool(string key, bool defaultValue)
-	{
-		return PlayerPrefs.GetInt(key, defaultValue ? 1 : 0) != 0;
-	}
-
-	protected static void SetBool(string key, bool value)
-	{
-		PlayerPrefs.SetInt(key, value ? 1 : 0);
+		PlayerPrefsSerializationUtils.SaveBoolean("", COMPLETED_KEY, completed);
 	}
 }

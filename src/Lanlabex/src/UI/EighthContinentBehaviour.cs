@@ -150,6 +150,7 @@ public class EighthContinentBehaviour : MonoBehaviour, OptionSelectionListener
 		dialogBackground.alpha = 0.5f;
 		dialogLayer.AddChild(dialogBackground);
 		currentDialog.Show();
+		// the dialog puts itself on top of the stage; toasts and popups go back above it
 		Futile.stage.AddChild(popupLayer);
 		ScaleAndPositionDialog();
 	}

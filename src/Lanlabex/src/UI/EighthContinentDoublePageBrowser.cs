@@ -72,7 +72,6 @@ public class EighthContinentDoublePageBrowser : DoublePageBrowser
 			backgroundSpriteLeft.shader = _background.backgroundShader;
 			EighthContinentSinglePageBrowser.AddDecals(backgroundLayer, _background, halfWidth, height, width / 4.0f);
 		}
-		EighthContinentSinglePageBrowser.HandOnSoundPlayer(pageContainerList);
 	}
 
 	protected override void BuildPages()

@@ -74,7 +74,6 @@ public class EighthContinentSinglePageBrowser : SinglePageBrowser
 			_backgroundSprite.shader = _background.backgroundShader;
 			AddDecals(backgroundLayer, _background, width, height, 0.0f);
 		}
-		HandOnSoundPlayer(pageContainerList);
 	}
 
 	protected override void BuildPages()
@@ -153,24 +152,6 @@ public class EighthContinentSinglePageBrowser : SinglePageBrowser
 			}
 		}
 		return offered;
-	}
-
-	/**
-	 * Gives every pagelet on the pages the game's sound player.
-	 */
-	public static void HandOnSoundPlayer(List<FContainer> pages)
-	{
-		foreach (FContainer page in pages)
-		{
-			for (int i = 0; i < page.GetChildCount(); i++)
-			{
-				FContainerPagelet pagelet = page.GetChildAt(i) as FContainerPagelet;
-				if (pagelet != null)
-				{
-					pagelet.SetSoundPlayer(EighthContinentBehaviour.INSTANCE.soundPlayer);
-				}
-			}
-		}
 	}
 
 	/**
