@@ -93,6 +93,9 @@ public class PdaTests
 		string before = string.Join(" ", Futile.stage.GetVisibleLabels().Select(l => l.text));
 
 		Game.Tap("Open");
+		Game.Tap("Close");
+		Assert.False(Game.Shows("Run Decrypter"));
+		Game.Tap("Open");
 		// drag from a letter of the encrypted text (the upper row) to a letter it may be (the lower row)
 		FLabel[] letters = Futile.stage.GetVisibleLabels().Where(l => l.text.Length == 1).ToArray();
 		FLabel from = letters.First();
@@ -104,6 +107,11 @@ public class PdaTests
 		Assert.Equal(2, Game.Bookmark.decryptionCharges);
 		Assert.NotEqual(before, string.Join(" ", Futile.stage.GetVisibleLabels().Select(l => l.text)));
 		Assert.Equal(2, Preferences.LoadBookmarkSlot(0).decryptionCharges);
+
+		// the help button below the decrypter shows the journal's help in its place
+		Game.Tap("Show");
+		Assert.False(Game.Shows("Run Decrypter"));
+		Assert.True(Game.Shows("The decryption module swaps"));
 	}
 
 	[Fact]

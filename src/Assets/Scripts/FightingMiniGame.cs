@@ -995,7 +995,9 @@ public class FightingMiniGame : EighthContinentMiniGamePagelet, FSingleTouchable
 	{
 		// Save body points
 		if (!_practiceMode)
-		EighthContinentBehaviour.INSTANCE.currentBookmark.SetCurrentBodyPoints(fight.player.bodyPoints);
+		{
+			EighthContinentBehaviour.INSTANCE.currentBookmark.SetCurrentBodyPoints(fight.player.bodyPoints);
+		}
 		EighthContinentBehaviour.INSTANCE.currentBookmark.isFightInProgress = false;
 		
 		// Remove fight from screen

@@ -19,7 +19,7 @@ public class TitusNotesAchievement : Achievement
  	
  	public string GetDescription()
  	{
- 		return "Hold the business card and the directions of Titus Slayne, and the note addressed to him.";
+ 		return "Hold the business card and the directions of\nTitus Slayne, and the note addressed to him.";
  	}
  	
  	public string GetIconElementName()
