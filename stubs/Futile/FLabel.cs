@@ -8,7 +8,6 @@ using UnityEngine;
 
 public class FLabel : FFacetNode
 {
-	protected string _fontName;
 	protected string _text;
 	protected float _anchorX = 0.5f;
 	protected float _anchorY = 0.5f;
@@ -19,13 +18,10 @@ public class FLabel : FFacetNode
 		if (!Futile.atlasManager.DoesContainFontWithName(fontName)) {
 			throw new FutileException("Couldn't find font named '" + fontName + "'");
 		}
-		_fontName = fontName;
 		Match size = Regex.Match(fontName, "[0-9]+");
 		_fontSize = size.Success ? float.Parse(size.Value) : 32f;
 		_text = text ?? "";
 	}
-
-	public string fontName { get { return _fontName; } }
 
 	public string text { get { return _text; } set { _text = value ?? ""; } }
 

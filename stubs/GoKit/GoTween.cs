@@ -25,8 +25,6 @@ public class GoTween : AbstractGoTween
 		_onComplete = onComplete;
 	}
 
-	public object target { get { return _target; } }
-
 	public override bool update(float deltaTime)
 	{
 		if (isComplete || isDestroyed) {

@@ -23,16 +23,6 @@ namespace UnityEngine
 			PlayerLoop.Invoke(component, "Awake");
 			return component;
 		}
-
-		public T GetComponent<T>() where T : Component
-		{
-			foreach (Component component in components) {
-				if (component is T) {
-					return (T) component;
-				}
-			}
-			return null;
-		}
 	}
 
 	public class Component : Object

@@ -11,13 +11,9 @@ namespace UnityEngine
 	{
 		internal static readonly List<GameObject> gameObjects = new List<GameObject>();
 
-		public static int frameCount { get; private set; }
-
 		public static void Step(float deltaTime)
 		{
 			Time.deltaTime = deltaTime;
-			Time.time += deltaTime;
-			frameCount++;
 			foreach (GameObject gameObject in gameObjects.ToArray()) {
 				foreach (Component component in gameObject.components.ToArray()) {
 					if (!component.started) {
@@ -40,8 +36,6 @@ namespace UnityEngine
 			}
 			gameObjects.Clear();
 			Time.deltaTime = 0;
-			Time.time = 0;
-			frameCount = 0;
 			Application.Reset();
 		}
 

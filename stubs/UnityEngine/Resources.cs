@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public static class Resources
 	{
-		public static string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
+		static readonly string folder = Path.Combine(AppContext.BaseDirectory, "Resources");
 
 		public static Object Load(string path)
 		{

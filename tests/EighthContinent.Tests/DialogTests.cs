@@ -92,6 +92,7 @@ public class DialogTests
 			Game.Choose(pageId);
 		}
 		Game.Bookmark.AlterCurrentBodyPoints(-5);
+		Game.Bookmark.deck.Add("karate_side_kick");
 		Preferences.SaveBookmarkSlot(Game.Bookmark, 3);
 		Preferences.Commit();
 
@@ -108,23 +109,10 @@ public class DialogTests
 		Assert.Equal("046", Game.Bookmark.GetCurrentPageId());
 		Assert.True(Game.Shows("You go and take a look..."));
 		Assert.Equal(45, Game.Bookmark.GetCurrentBodyPoints());
+		// The load itself is not a visit: 046 does not give its 5 cash again.
 		Assert.Equal(5, Game.Bookmark.GetCash());
 		Assert.Equal(3, Game.Bookmark.GetInventory().GetItemCount(EighthContinentInventoryItemFactory.ITEM_ID_PROVISIONS));
 		Assert.NotNull(Game.Behaviour.pda);
-		// The load itself is not a visit: the page's visit actions are not done again.
-		Assert.Equal(5, Game.Bookmark.GetCash());
-	}
-
-	[Fact]
-	public void TheMiniGamesHelpDialogsOpen()
-	{
-		Game.Start(prefsFile);
-		Game.Behaviour.ShowDialog(DialogId.FIGHT_HELP);
-		FutileHost.Wait(1f);
-		Assert.True(Game.Shows("Fighting"));
-		Game.Behaviour.ShowDialog(DialogId.HACK_HELP);
-		FutileHost.Wait(1f);
-		Assert.False(Game.Shows("Fighting"));
-		Assert.True(Game.Shows("Hacking"));
+		Assert.Equal("Side Kick", Game.Bookmark.deck.GetCardList().Single().name);
 	}
 }

@@ -49,6 +49,9 @@ public class FightTests
 		Game.StartNewGame(0);
 		Game.Behaviour.GoToPage("051");
 		FutileHost.Wait(1f);
+		// each of the starter cards goes to the top of the deck
+		Assert.Equal(new[] { "kickboxing_forward_jab", "kickboxing_shin_block", "kickboxing_front_kick", "kickboxing_roundhouse" },
+			Game.Bookmark.deck.GetCardList().Select(card => card.id));
 		Game.Choose("054");
 		Assert.True(Game.Shows("Tap to start"));
 	}

@@ -53,7 +53,12 @@ public class GameStartTests
 	{
 		Game.Start(prefsFile);
 		Game.StartNewGame(0);
-		foreach (string pageId in new[] { "027", "002", "028", "030", "031", "034", "077", "035", "037", "038", "040", "003", "004", "007", "008" }) {
+		foreach (string pageId in new[] { "027", "002", "028", "030", "031", "034", "077", "035", "037" }) {
+			Game.Choose(pageId);
+		}
+		// Holding the inhaler, the page offers it and not the search for an old one.
+		Assert.False(Game.Shows("Or perhaps there's an old one"));
+		foreach (string pageId in new[] { "038", "040", "003", "004", "007", "008" }) {
 			Game.Choose(pageId);
 		}
 		Assert.False(Game.Bookmark.GetInventory().Contains(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));

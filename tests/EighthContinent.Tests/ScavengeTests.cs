@@ -96,9 +96,14 @@ public class ScavengeTests
 		FutileHost.Tap(swap[0]);
 		FutileHost.Tap(swap[1]);
 		FutileHost.Wait(0.5f);
-		// three or more pieces went, each adding time, and the board filled up again
+		// three or more pieces went, each adding time, and the board filled up again once its falls, the
+		// matches they made and the fading of the matched pieces were over
 		Assert.True(TimeLeft() > before, before + " then " + TimeLeft());
-		FutileHost.Wait(2f);
+		ScavengeBoard board = Game.Nodes(Futile.stage).OfType<ScavengeBoard>().Single();
+		for (int i = 0; i < 20 && !board.IsSettled(); i++) {
+			FutileHost.Wait(0.5f);
+		}
+		FutileHost.Wait(1f);
 		Assert.Equal(64, Pieces().Count);
 
 		FutileHost.Tap(Pieces().First(p => p.Value.StartsWith("sparkle")).Key);

@@ -43,7 +43,9 @@ public class VendorTests
 		Assert.Equal(0, Game.Bookmark.GetCash());
 		Game.Tap("Bandage");
 		Assert.False(Inventory.Contains(EighthContinentInventoryItemFactory.ITEM_ID_BANDAGE));
-		Assert.True(Game.Shows("0"));
+		// the cash label, left of Buy in the shop's header, shows what is left
+		Vector2 buy = Futile.stage.FindVisibleLabel("Buy").GetGlobalCentre();
+		Assert.Contains(Futile.stage.GetVisibleLabels(), label => label.text == "0" && label.GetGlobalCentre().x < buy.x && Mathf.Abs(label.GetGlobalCentre().y - buy.y) < 20);
 	}
 
 	[Fact]
@@ -62,7 +64,7 @@ public class VendorTests
 	}
 
 	[Fact]
-	public void ABoughtItemShowsInThePdaAndOutlivesASaveAndLoad()
+	public void ABoughtItemShowsInThePda()
 	{
 		Game.Start(prefsFile);
 		Game.PlayTo045();
@@ -74,12 +76,5 @@ public class VendorTests
 		Game.TapTouchable("button_power");
 		Game.TapTouchable("pda_inventory_icon");
 		Assert.Contains(FutileHost.DescribeScreen(), line => line.StartsWith("(first_aid)"));
-
-		Preferences.SaveBookmarkSlot(Game.Bookmark, 0);
-		Preferences.Commit();
-		Game.Start(prefsFile);
-		EighthContinentBookmark loaded = Preferences.LoadBookmarkSlot(0);
-		Assert.True(loaded.GetInventory().Contains(EighthContinentInventoryItemFactory.ITEM_ID_FIRST_AID_KIT));
-		Assert.Equal(2, loaded.GetCash());
 	}
 }

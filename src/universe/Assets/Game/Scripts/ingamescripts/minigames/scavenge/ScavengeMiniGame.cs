@@ -130,11 +130,6 @@ public class ScavengeMiniGame : EighthContinentMiniGamePagelet, FSingleTouchable
 		timeLeft += matchCount * theme.GetTimeBonusFactor(difficulty);
 	}
 
-	public float GetTimeLeft()
-	{
-		return timeLeft;
-	}
-
 	protected void SetState(ScavengeGameState newState)
 	{
 		state = newState;
