@@ -50,8 +50,7 @@ public class AchievementTests
 			Vector2 label = Futile.stage.FindVisibleLabel(name).GetGlobalCentre();
 			return FutileHost.DescribeScreen()
 				.Where(line => line.StartsWith("(tick)") || line.StartsWith("(cross)"))
-				.Select(line => new { mark = line.Split(')')[0].TrimStart('('), xy = line.Substring(line.IndexOf("@ (") + 3).TrimEnd(')').Split(',') })
-				.Select(m => new { m.mark, at = new Vector2(float.Parse(m.xy[0]), float.Parse(m.xy[1])) })
+				.Select(line => new { mark = line.Split(')')[0].TrimStart('('), at = Game.Position(line) })
 				.Where(m => m.at.y < label.y)
 				.OrderBy(m => (m.at - label).magnitude)
 				.First().mark;

@@ -9,15 +9,8 @@ public class DialogTests
 
 	static void OpenOptions()
 	{
-		FutileHost.Tap(Game.Touchable("options_icon"));
-		FutileHost.Wait(1f);
+		Game.TapTouchable("options_icon");
 		Assert.True(Game.Shows("Resume"));
-	}
-
-
-	static void TapSlot(int slot)
-	{
-		FutileHost.Tap(Futile.stage.GetVisibleLabels().Where(l => l.text == "<Empty>" || l.text.Contains("  -  ")).ElementAt(slot).GetGlobalCentre());
 	}
 
 	[Fact]
@@ -64,10 +57,10 @@ public class DialogTests
 		OpenOptions();
 		Game.Tap("Save bookmark");
 		// The continue slot can't be chosen.
-		TapSlot(0);
+		Game.TapBookmarkSlot(0);
 		Game.Tap("Save bookmark");
 		Assert.True(Game.Shows("Save Bookmark"));
-		TapSlot(1);
+		Game.TapBookmarkSlot(1);
 		Game.Tap("Save bookmark");
 		Assert.False(Game.Behaviour.IsDialogOpen());
 		Assert.Equal("027", Preferences.LoadBookmarkSlot(1).GetCurrentPageId());
@@ -76,7 +69,7 @@ public class DialogTests
 		Game.Choose("002");
 		OpenOptions();
 		Game.Tap("Save bookmark");
-		TapSlot(0);
+		Game.TapBookmarkSlot(0);
 		Assert.True(Game.Shows("will be overwritten"));
 		Game.Tap("Save bookmark");
 		Assert.Equal("002", Preferences.LoadBookmarkSlot(0).GetCurrentPageId());
@@ -101,7 +94,7 @@ public class DialogTests
 		OpenOptions();
 		Game.Tap("Load bookmark");
 		Assert.True(Game.Shows("A.A.A.  -  Chapter 2"));
-		TapSlot(3);
+		Game.TapBookmarkSlot(3);
 		Game.Tap("Load bookmark");
 		FutileHost.Wait(1f);
 

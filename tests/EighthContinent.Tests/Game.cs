@@ -50,12 +50,18 @@ public static class Game
 		Assert.Equal(pageId, Bookmark.GetCurrentPageId());
 	}
 
+	// Taps a slot of the list of bookmarks (its "<Empty>" or its name and chapter) to choose it.
+	public static void TapBookmarkSlot(int slot)
+	{
+		FutileHost.Tap(Futile.stage.GetVisibleLabels().Where(l => l.text == "<Empty>" || l.text.Contains("  -  ")).ElementAt(slot).GetGlobalCentre());
+	}
+
 	// From the title: a new game in the slot, on to page 001.
 	public static void StartNewGame(int slot)
 	{
 		Tap("New game");
 		Tap("Choose your bookmark");
-		FutileHost.Tap(Futile.stage.GetVisibleLabels().Where(l => l.text == "<Empty>" || l.text.Contains(" - ")).ElementAt(slot).GetGlobalCentre());
+		TapBookmarkSlot(slot);
 		Tap("Use selected slot");
 		Tap("Begin your adventure");
 	}
@@ -72,8 +78,13 @@ public static class Game
 	// The centre of the first touchable image of the element that the screen shows.
 	public static Vector2 Touchable(string element)
 	{
-		string line = FutileHost.DescribeScreen().First(l => l.StartsWith("[" + element + "]"));
-		string[] xy = line.Substring(line.IndexOf('(') + 1).TrimEnd(')').Split(',');
+		return Position(FutileHost.DescribeScreen().First(l => l.StartsWith("[" + element + "]")));
+	}
+
+	// The place that a line of the screen's description ends with.
+	public static Vector2 Position(string line)
+	{
+		string[] xy = line.Substring(line.IndexOf("@ (") + 3).TrimEnd(')').Split(',');
 		return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
 	}
 

@@ -38,7 +38,7 @@ public class GameStartTests
 		Game.Tap("Choose your bookmark");
 		Game.Tap("Use selected slot");
 		Assert.True(Game.Shows("Please choose a bookmark"));
-		FutileHost.Tap(Futile.stage.GetVisibleLabels().Where(l => l.text == "<Empty>").ElementAt(2).GetGlobalCentre());
+		Game.TapBookmarkSlot(2);
 		Game.Tap("Use selected slot");
 		Game.Tap("Begin your adventure");
 		Assert.Equal("001", Game.Bookmark.GetCurrentPageId());
@@ -86,13 +86,6 @@ public class PagingTests
 {
 	readonly string prefsFile = Game.NewPrefsFile();
 
-	static Vector2 Touchable(string element)
-	{
-		string line = FutileHost.DescribeScreen().First(l => l.StartsWith("[" + element + "]"));
-		string[] xy = line.Substring(line.IndexOf('(') + 1).TrimEnd(')').Split(',');
-		return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
-	}
-
 	// The diary's contents: a heading and twenty-two options.
 	void ShowDiaryContents(int width, int height)
 	{
@@ -123,12 +116,12 @@ public class PagingTests
 		FutileHost.Swipe(new Vector2(-112, 0), new Vector2(0, 0));
 		Assert.Equal(first, Options());
 
-		FutileHost.Tap(Touchable("arrow_right"));
+		FutileHost.Tap(Game.Touchable("arrow_right"));
 		Assert.Equal(second, Options());
-		FutileHost.Tap(Touchable("arrow_left"));
+		FutileHost.Tap(Game.Touchable("arrow_left"));
 		Assert.Equal(first, Options());
 
-		FutileHost.Tap(Touchable("radio_button"));
+		FutileHost.Tap(Game.Touchable("radio_button"));
 		Assert.Equal(second, Options());
 	}
 
@@ -139,12 +132,12 @@ public class PagingTests
 		string[] first = Options();
 		Assert.Contains("Return to Extras page", first);
 
-		FutileHost.Tap(Touchable("arrow_right"));
+		FutileHost.Tap(Game.Touchable("arrow_right"));
 		string[] next = Options();
 		Assert.NotEmpty(next);
 		// both pages turned: nothing of the first spread is left
 		Assert.Empty(next.Intersect(first));
-		FutileHost.Tap(Touchable("arrow_left"));
+		FutileHost.Tap(Game.Touchable("arrow_left"));
 		Assert.Equal(first, Options());
 	}
 }

@@ -24,10 +24,7 @@ public class HackTests
 	static KeyValuePair<Vector2, string>[,] Tiles()
 	{
 		var tiles = FutileHost.DescribeScreen().Where(l => JOINS.Keys.Any(k => l.StartsWith("[" + k + "]") || l.StartsWith("[" + k + "_active]")))
-			.Select(l => {
-				string[] xy = l.Substring(l.IndexOf("@ (") + 3).TrimEnd(')').Split(',');
-				return new KeyValuePair<Vector2, string>(new Vector2(float.Parse(xy[0]), float.Parse(xy[1])), l.Substring(1, l.IndexOf(']') - 1).Replace("_active", ""));
-			}).ToList();
+			.Select(l => new KeyValuePair<Vector2, string>(Game.Position(l), l.Substring(1, l.IndexOf(']') - 1).Replace("_active", ""))).ToList();
 		float[] xs = tiles.Select(t => t.Key.x).Distinct().OrderBy(x => x).ToArray();
 		float[] ys = tiles.Select(t => t.Key.y).Distinct().OrderByDescending(y => y).ToArray();
 		Assert.Equal(8, xs.Length);

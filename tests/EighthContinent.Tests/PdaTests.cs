@@ -156,7 +156,7 @@ public class PdaTests
 
 		Game.TapTouchable("options_icon");
 		Game.Tap("Load bookmark");
-		FutileHost.Tap(Futile.stage.GetVisibleLabels().First(l => l.text.Contains("  -  ")).GetGlobalCentre());
+		Game.TapBookmarkSlot(0);
 		Game.Tap("Load bookmark");
 		PowerOn();
 		Assert.True(Game.Shows("45/50"));

@@ -22,23 +22,22 @@ public class ScavengeTests
 		return float.Parse(Futile.stage.GetVisibleLabels().First(l => l.text.StartsWith("Time: ")).text.Substring(6));
 	}
 
+	static ScavengeBoard Board()
+	{
+		return Game.Nodes(Futile.stage).OfType<ScavengeBoard>().Single();
+	}
+
 	// The board's pieces by their places on screen, with the winning piece's sparkle.
 	static List<KeyValuePair<Vector2, string>> Pieces()
 	{
-		ScavengeBoard board = Game.Nodes(Futile.stage).OfType<ScavengeBoard>().Single();
+		ScavengeBoard board = Board();
 		Vector2 corner = board.LocalToGlobal(new Vector2(-160, -160));
 		Vector2 opposite = board.LocalToGlobal(new Vector2(160, 160));
 		return FutileHost.DescribeScreen().Where(l => l.StartsWith("("))
-			.Select(l => new KeyValuePair<Vector2, string>(Position(l), l.Substring(1, l.IndexOf(')') - 1)))
+			.Select(l => new KeyValuePair<Vector2, string>(Game.Position(l), l.Substring(1, l.IndexOf(')') - 1)))
 			.Where(p => p.Key.x > corner.x && p.Key.x < opposite.x && p.Key.y > corner.y && p.Key.y < opposite.y).ToList();
 	}
 
-
-	static Vector2 Position(string line)
-	{
-		string[] xy = line.Substring(line.IndexOf("@ (") + 3).TrimEnd(')').Split(',');
-		return new Vector2(float.Parse(xy[0]), float.Parse(xy[1]));
-	}
 
 	// A swap of neighbours that makes a line of three, or nothing.
 	static Vector2[] FindMatchingSwap(List<KeyValuePair<Vector2, string>> pieces)
@@ -99,7 +98,7 @@ public class ScavengeTests
 		// three or more pieces went, each adding time, and the board filled up again once its falls, the
 		// matches they made and the fading of the matched pieces were over
 		Assert.True(TimeLeft() > before, before + " then " + TimeLeft());
-		ScavengeBoard board = Game.Nodes(Futile.stage).OfType<ScavengeBoard>().Single();
+		ScavengeBoard board = Board();
 		for (int i = 0; i < 20 && !board.IsSettled(); i++) {
 			FutileHost.Wait(0.5f);
 		}

@@ -9,8 +9,7 @@ public class SettingsTests
 
 	static void OpenSettings()
 	{
-		FutileHost.Tap(Game.Touchable("settings_icon"));
-		FutileHost.Wait(1f);
+		Game.TapTouchable("settings_icon");
 		Assert.True(Game.Shows("Mute sound"));
 	}
 
@@ -24,8 +23,7 @@ public class SettingsTests
 	static Vector2 Lowest(string element, int index)
 	{
 		return FutileHost.DescribeScreen().Where(l => l.StartsWith("[" + element + "]"))
-			.Select(l => l.Substring(l.IndexOf('(') + 1).TrimEnd(')').Split(','))
-			.Select(xy => new Vector2(float.Parse(xy[0]), float.Parse(xy[1])))
+			.Select(Game.Position)
 			.OrderBy(p => p.y).ThenBy(p => p.x).ElementAt(index);
 	}
 

@@ -58,8 +58,7 @@ public class VendorTests
 		Assert.False(Inventory.Contains(EighthContinentInventoryItemFactory.ITEM_ID_BOILED_SWEETS));
 
 		Game.Tap("Buy");
-		FutileHost.Tap(Game.Touchable("info"));
-		FutileHost.Wait(1f);
+		Game.TapTouchable("info");
 		Assert.True(Game.Shows("What the PDA knows of this"));
 	}
 
