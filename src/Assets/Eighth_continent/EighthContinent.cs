@@ -396,7 +396,7 @@ public partial class EighthContinentStory : Story {
 		
 		page_1166.AddOption("Hack?", "1167", new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
 		page_1166.AddOption("Turn back, satisfied with partial success?", "1168", new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
-		page_1166.AddOption("With no more batteries, your partial success will have to satisfy Slayne.", "1151", new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
+		page_1166.AddOption("With no more batteries, your partial success will have to satisfy Slayne.", "1168", new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
 		
 		return page_1166;
 	}
@@ -432,7 +432,7 @@ public partial class EighthContinentStory : Story {
 		
 		page_1170.AddOption("Hack again?", "1167", new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
 		page_1170.AddOption("Turn back, satisfied with partial success?", "1168", new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
-		page_1170.AddOption("With no more batteries, your partial success will have to satisfy Slayne.", "1151", new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
+		page_1170.AddOption("With no more batteries, your partial success will have to satisfy Slayne.", "1168", new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY));
 		
 		return page_1170;
 	}
