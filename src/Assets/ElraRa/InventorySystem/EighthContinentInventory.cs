@@ -26,6 +26,7 @@ public class EighthContinentInventory : Inventory
 	{
 		// Clear items.
 		_itemIdList.Clear();
+		_slotList.Clear();
 		List<int> itemCountList = new List<int>();
 		
 		// Keep a list of ids and counts
