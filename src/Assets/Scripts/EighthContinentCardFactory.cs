@@ -225,7 +225,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 4;
 		card.speed = 2;
 		card.cooldown = 1;
-		card.school = 0;
+		card.school = 1;
 		
 		Effect beforeHitEffect1 = new Effect();
 		beforeHitEffect1.appliesTo = 2;
