@@ -26,7 +26,7 @@ public class FSpriteAnimator {
 		
 		// advance time
 		_currentTime = _currentTime + seconds;
-		while (_currentTime >= _animation.totalDuration) {
+		while (_animation.totalDuration > 0 && _currentTime >= _animation.totalDuration) {
 			_currentTime = _currentTime - _animation.totalDuration;
 			_currentLoop++;
 		}
