@@ -632,6 +632,8 @@ public abstract class FContainerBrowser : FContainer, FSingleTouchableInterface,
                 _maximizedPagelet.y = entry.y + (globalPos.y - oldPos.y);
                 _maximizedPagelet.scale = entry.scale;
             }
+            this.ShowPageIndicators();
+            this.isPagingLocked = false;
             _maximizedPagelet = null;
         }
     }
