@@ -109,6 +109,7 @@ public partial class EighthContinentStory : Story
 		
 		page.AddPageVisitAction(new AlterMindPageVisitAction(1));
 		page.AddPageVisitAction(new AddToCounterPageVisitAction("gate", 1));
+		page.AddPageVisitAction(new RemoveInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_STURDY_GLOVES, 1));
 		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
 		
 		page.AddOption("The gates are not secure yet! You must hold on a little longer nevertheless!", "2133", new AndOptionCondition(new CounterLessThanOptionCondition("gate",2),new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_STURDY_GLOVES), new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_BATTERY), new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_ROPE), new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_CROWBAR), new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_EARWIG_PINCER)));
