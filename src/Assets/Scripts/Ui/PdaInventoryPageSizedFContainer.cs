@@ -281,7 +281,7 @@ public class PdaInventoryPageSizedFContainer : SizedFContainer {
     slotPageList.Clear();
 
     List<InventorySlot> inventorySlotList = bookmark.GetInventory().GetInventorySlotList();
-    if (inventorySlotList.Count > 0) {
+    if (inventorySlotList != null) {
       FContainer slotPage = new FContainer();
       int posColumnIndex = 0;
       int posRowIndex = 0;
