@@ -54,7 +54,9 @@ public class ShowCombatCardPagelet : FContainerPagelet
 
 	protected void HandleMinMaxButtonRelease(Button button) {
 		_minMaxButton.isEnabled = false;
-		_cardContainer.button.isEnabled = false;
+		if (_cardContainer != null) {
+			_cardContainer.button.isEnabled = false;
+		}
 		if (!_maximized) {
 			RequestMaximize();
 		} else {
