@@ -284,7 +284,12 @@ public class EighthContinentDeck : Deck {
 		EighthContinentDeck result = new EighthContinentDeck();
 		List<Card> cardList = deckToCopy.GetCardList();
 		for (int i = 0; i < cardList.Count; i++) {
-			result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance(cardList[i].id));
+			EighthContinentCard sourceCard = (EighthContinentCard)cardList[i];
+			EighthContinentCard cardCopy = EighthContinentCardFactory.GetInstance(sourceCard.id);
+			cardCopy.damage = sourceCard.damage;
+			cardCopy.protection = sourceCard.protection;
+			cardCopy.cooldown = sourceCard.cooldown;
+			result.Add(cardCopy);
 		}
 		return result;
 	}
