@@ -89,6 +89,7 @@ public class InventoryItem : PlayerPrefsSerializable {
 		PlayerPrefsSerializationUtils.SaveInt(keyPrefix, "mindPointEffect", _mindPointEffect);	
 		PlayerPrefsSerializationUtils.SaveString(keyPrefix, "iconReference", _iconReference);
 		PlayerPrefsSerializationUtils.SaveString(keyPrefix, "infoContentReference", _infoContentReference);
+		PlayerPrefsSerializationUtils.SaveInt(keyPrefix, "cashValue", _cashValue);
 	}
 	
 	public void Load(string keyPrefix) {
@@ -101,5 +102,6 @@ public class InventoryItem : PlayerPrefsSerializable {
 		_mindPointEffect = PlayerPrefsSerializationUtils.LoadInt(keyPrefix, "mindPointEffect");
 		_iconReference = PlayerPrefsSerializationUtils.LoadString(keyPrefix, "iconReference");
 		_infoContentReference = PlayerPrefsSerializationUtils.LoadString(keyPrefix, "infoContentReference");
+		_cashValue = PlayerPrefsSerializationUtils.LoadInt(keyPrefix, "cashValue");
 	}
 }
