@@ -181,7 +181,7 @@ public partial class EighthContinentStory : Story
 		                new AndOptionCondition(new PageNotVisitedOptionCondition("1040"),
 		                   new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_KEATONS_NOTE)));
 		page.AddOption ("\"Do you know of any other way to the 8th Continent, apart from the plane?\"",
-		                "1046", new PageNotVisitedOptionCondition("1045"));
+		                "1046", new PageNotVisitedOptionCondition("1046"));
 		page.AddOption ("\"Ok. Enough chat. Let's see what you have for sale then.\"", "1047");
 		return page;
 	}
