@@ -73,6 +73,7 @@ public class Card : PlayerPrefsSerializable {
 	}
 
 	public virtual void Save(string keyPrefix) {
+		PlayerPrefsSerializationUtils.SaveString(keyPrefix, "id", _id);
 		PlayerPrefsSerializationUtils.SaveString(keyPrefix, "name", _name);
 		PlayerPrefsSerializationUtils.SaveString(keyPrefix, "desc", _description);
 		PlayerPrefsSerializationUtils.SaveInt(keyPrefix, "type", _type);
@@ -87,6 +88,7 @@ public class Card : PlayerPrefsSerializable {
 	}
 
 	public virtual void Load(string keyPrefix) {
+		_id = PlayerPrefsSerializationUtils.LoadString(keyPrefix, "id");
 		_name = PlayerPrefsSerializationUtils.LoadString(keyPrefix, "name");
 		_description = PlayerPrefsSerializationUtils.LoadString(keyPrefix, "desc");
 		_type = PlayerPrefsSerializationUtils.LoadInt(keyPrefix, "type");
