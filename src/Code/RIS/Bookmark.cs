@@ -203,7 +203,9 @@ public class Bookmark : PlayerPrefsSerializable {
 	}
 	
 	public void SetFlag(string flagName) {
-		_flagList.Add(flagName);
+		if (!IsFlagged(flagName)) {
+			_flagList.Add(flagName);
+		}
 	}
 	
 	public void UnsetFlag(string flagName) {
