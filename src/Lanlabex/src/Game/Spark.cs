@@ -45,7 +45,7 @@ public class Spark : NewtonianParticle, FutileParticle
 		relativeAge = 1.0f - relativeAge;
 
 		headSprite.scale = baseScaleX * relativeAge * 2.0f;
-		tailSprite.scale = baseScaleX * relativeAge;
+		tailSprite.scaleY = baseScaleX * relativeAge;
 	}
 	
 	public virtual void Show (FContainer parent)
