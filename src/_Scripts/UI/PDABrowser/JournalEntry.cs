@@ -275,6 +275,10 @@ public class JournalEntry : PlayerPrefsSerializable
 			{
 				encryptionRuleCount = 10;
 			}
+			if (encryptionRuleCount > convertFromCharList.Count)
+			{
+				encryptionRuleCount = convertFromCharList.Count;
+			}
             
 			for (int i = 0; i < encryptionRuleCount; i++)
 			{
