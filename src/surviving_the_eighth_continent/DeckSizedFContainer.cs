@@ -80,6 +80,10 @@ public class DeckSizedFContainer : SizedFContainer
 			tweenConfig.floatProp("y", -160f + (60 * Mathf.Cos(_cardAngleList[_selectedCardIndex] / Vector2Utils.RADIANS_TO_DEGREES)), false);
 			tweenConfig.floatProp("rotation", _cardAngleList[_selectedCardIndex], false);
 			tweenConfig.floatProp("scale", 0.15f, false);
+			if (index == -1)
+			{
+				tweenConfig.onComplete(AnimationComplete);
+			}
 			Go.to(card.container, 0.3f, tweenConfig);
         }
 
