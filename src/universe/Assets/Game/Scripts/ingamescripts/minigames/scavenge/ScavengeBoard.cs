@@ -349,7 +349,7 @@ public class ScavengeBoard : FContainer {
 			int matchCount = CheckForMatches();
 			if (matchCount == 0) {
 				filledWithoutMatches = true;
-			} else {
+			} else if (iter <= 20) {
 				RemoveMatchingPieces(false);
 				DropPiecesToFillGaps();
 			}
