@@ -80,6 +80,24 @@ public class GameStartTests
 		Assert.Equal("045", Game.Bookmark.GetCurrentPageId());
 		Assert.True(Game.Shows("Finished looking at your stuff?"));
 	}
+
+	[Fact]
+	public void ItemsSpentOrLackingLeadToTheirOwnPages()
+	{
+		Game.Start(prefsFile);
+		Game.StartNewGame(0);
+		// With no battery left, a partial success at the deposit boxes is still paid.
+		Game.Behaviour.GoToPage("1166");
+		FutileHost.Wait(1f);
+		Game.Tap("With no more batteries");
+		Assert.Equal("1168", Game.Bookmark.GetCurrentPageId());
+		// The gloves are spent on the gate, so with nothing else to use you must push.
+		Game.Bookmark.GetInventory().AddItem(EighthContinentInventoryItemFactory.ITEM_ID_STURDY_GLOVES);
+		Game.Behaviour.GoToPage("2123");
+		FutileHost.Wait(1f);
+		Game.Choose("2124");
+		Game.Choose("2133");
+	}
 }
 
 public class PagingTests

@@ -64,6 +64,12 @@ public class PdaTests
 		Assert.True(Game.Shows("Dad's Binoculars"));
 		Game.Tap("Show");
 		Assert.True(Game.Shows("What the PDA knows of this item"));
+
+		// With nothing held, the cash is still shown first.
+		Game.Bookmark.SetInventory(new EighthContinentInventory());
+		Game.TapTouchable("arrow_back");
+		Game.TapTouchable("pda_inventory_icon");
+		Assert.Contains(Game.Nodes(Futile.stage).OfType<InventorySlotButton>(), b => b.inventorySlot.item.id == EighthContinentInventoryItemFactory.ITEM_ID_HACK_METAL);
 	}
 
 	[Fact]
