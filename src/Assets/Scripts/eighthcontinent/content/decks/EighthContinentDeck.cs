@@ -49,10 +49,10 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_KARATE = "karate";
 	protected static EighthContinentDeck CreateDeck_karate() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("karate_palm_heel_strike"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("karate_side_kick"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("karate_close_handed_block"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("karate_hook_kick"));
+		result.Add(EighthContinentCardFactory.GetInstance("karate_palm_heel_strike"));
+		result.Add(EighthContinentCardFactory.GetInstance("karate_side_kick"));
+		result.Add(EighthContinentCardFactory.GetInstance("karate_close_handed_block"));
+		result.Add(EighthContinentCardFactory.GetInstance("karate_hook_kick"));
 		return result;
 	}
 
@@ -62,10 +62,10 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_KICKBOXING = "kickboxing";
 	protected static EighthContinentDeck CreateDeck_kickboxing() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("kickboxing_forward_jab"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("kickboxing_front_kick"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("kickboxing_shin_block"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("kickboxing_roundhouse"));
+		result.Add(EighthContinentCardFactory.GetInstance("kickboxing_forward_jab"));
+		result.Add(EighthContinentCardFactory.GetInstance("kickboxing_front_kick"));
+		result.Add(EighthContinentCardFactory.GetInstance("kickboxing_shin_block"));
+		result.Add(EighthContinentCardFactory.GetInstance("kickboxing_roundhouse"));
 		return result;
 	}
 
@@ -75,10 +75,10 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_STREET_FIGHTING = "streetfighting";
 	protected static EighthContinentDeck CreateDeck_streetfighting() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("street_fighting_one_two"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("street_fighting_boot"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("street_fighting_wuss"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("street_fighting_flying_kick"));
+		result.Add(EighthContinentCardFactory.GetInstance("street_fighting_one_two"));
+		result.Add(EighthContinentCardFactory.GetInstance("street_fighting_boot"));
+		result.Add(EighthContinentCardFactory.GetInstance("street_fighting_wuss"));
+		result.Add(EighthContinentCardFactory.GetInstance("street_fighting_flying_kick"));
 		return result;
 	}
 
@@ -88,8 +88,8 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_MALE_EARWIG_VENUE = "male_earwig_venue";
 	protected static EighthContinentDeck CreateDeck_male_earwig_venue() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("girder_kebab"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("tag_team"));
+		result.Add(EighthContinentCardFactory.GetInstance("girder_kebab"));
+		result.Add(EighthContinentCardFactory.GetInstance("tag_team"));
 		return result;
 	}
 
@@ -99,11 +99,11 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_FIRST_FIGHT_KEATON = "first_fight_keaton";
 	protected static EighthContinentDeck CreateDeck_first_fight_keaton() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("gentle_cuff"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("gauntlet_block"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("grapple"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("karate_yaritama_throw"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("kickboxing_sweep_kick"));
+		result.Add(EighthContinentCardFactory.GetInstance("gentle_cuff"));
+		result.Add(EighthContinentCardFactory.GetInstance("gauntlet_block"));
+		result.Add(EighthContinentCardFactory.GetInstance("grapple"));
+		result.Add(EighthContinentCardFactory.GetInstance("karate_yaritama_throw"));
+		result.Add(EighthContinentCardFactory.GetInstance("kickboxing_sweep_kick"));
 		return result;
 	}
 
@@ -114,12 +114,12 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_FERAL_HOUND = "feral_hound";
 	protected static EighthContinentDeck CreateDeck_feral_hound() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("quick_nip"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("slavering_maul"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("deafening_bark"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("pounce"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("raging_bite"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("cower"));
+		result.Add(EighthContinentCardFactory.GetInstance("quick_nip"));
+		result.Add(EighthContinentCardFactory.GetInstance("slavering_maul"));
+		result.Add(EighthContinentCardFactory.GetInstance("deafening_bark"));
+		result.Add(EighthContinentCardFactory.GetInstance("pounce"));
+		result.Add(EighthContinentCardFactory.GetInstance("raging_bite"));
+		result.Add(EighthContinentCardFactory.GetInstance("cower"));
 		return result;
 	}
 
@@ -129,11 +129,11 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_BEARDED_BANDIT = "bearded_bandit";
 	protected static EighthContinentDeck CreateDeck_bearded_bandit() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("wild_punch"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("grapple"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("lumbering_thump"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("head_butt"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("dazing_uppercut"));
+		result.Add(EighthContinentCardFactory.GetInstance("wild_punch"));
+		result.Add(EighthContinentCardFactory.GetInstance("grapple"));
+		result.Add(EighthContinentCardFactory.GetInstance("lumbering_thump"));
+		result.Add(EighthContinentCardFactory.GetInstance("head_butt"));
+		result.Add(EighthContinentCardFactory.GetInstance("dazing_uppercut"));
 		return result;
 	}
 
@@ -143,11 +143,11 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_EARWIG_NYMPHS = "earwig_nymphs";
 	protected static EighthContinentDeck CreateDeck_earwig_nymphs() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("quick_nip"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("pincer_swipe"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("leg_chomp"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("dodge"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("tip_and_trample"));
+		result.Add(EighthContinentCardFactory.GetInstance("quick_nip"));
+		result.Add(EighthContinentCardFactory.GetInstance("pincer_swipe"));
+		result.Add(EighthContinentCardFactory.GetInstance("leg_chomp"));
+		result.Add(EighthContinentCardFactory.GetInstance("dodge"));
+		result.Add(EighthContinentCardFactory.GetInstance("tip_and_trample"));
 		return result;
 	}
 
@@ -158,10 +158,10 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_FEMALE_EARWIG = "female_earwig";
 	protected static EighthContinentDeck CreateDeck_female_earwig() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("quick_nip"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("noxious_scent"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("pincer_crush"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("winged_pounce"));
+		result.Add(EighthContinentCardFactory.GetInstance("quick_nip"));
+		result.Add(EighthContinentCardFactory.GetInstance("noxious_scent"));
+		result.Add(EighthContinentCardFactory.GetInstance("pincer_crush"));
+		result.Add(EighthContinentCardFactory.GetInstance("winged_pounce"));
 		EighthContinentCard pincer_swipe = EighthContinentCardFactory.GetInstance("pincer_swipe");
 		pincer_swipe.damage = 6;
 		pincer_swipe.protection = 2;
@@ -176,8 +176,8 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_MALE_EARWIG = "male_earwig";
 	protected static EighthContinentDeck CreateDeck_male_earwig() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("quick_nip"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("winged_pounce"));
+		result.Add(EighthContinentCardFactory.GetInstance("quick_nip"));
+		result.Add(EighthContinentCardFactory.GetInstance("winged_pounce"));
 		EighthContinentCard pincer_crush = EighthContinentCardFactory.GetInstance("pincer_crush");
 		pincer_crush.damage = 12;
 		pincer_crush.cooldown = 2;
@@ -198,10 +198,10 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_GIANT_MOTH = "giant_moth";
 	protected static EighthContinentDeck CreateDeck_giant_moth() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("body_slam"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("wing_buffet"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("leg_lash"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("shielding_wings"));
+		result.Add(EighthContinentCardFactory.GetInstance("body_slam"));
+		result.Add(EighthContinentCardFactory.GetInstance("wing_buffet"));
+		result.Add(EighthContinentCardFactory.GetInstance("leg_lash"));
+		result.Add(EighthContinentCardFactory.GetInstance("shielding_wings"));
 		return result;
 	}
 
@@ -211,10 +211,10 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_CRANE_FLY = "crane_fly";
 	protected static EighthContinentDeck CreateDeck_crane_fly() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("body_slam"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("leg_lash"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("leg_flurry"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("hovering_dodge"));
+		result.Add(EighthContinentCardFactory.GetInstance("body_slam"));
+		result.Add(EighthContinentCardFactory.GetInstance("leg_lash"));
+		result.Add(EighthContinentCardFactory.GetInstance("leg_flurry"));
+		result.Add(EighthContinentCardFactory.GetInstance("hovering_dodge"));
 		return result;
 	}
 	
@@ -224,11 +224,11 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_STRONG_CRANE_FLY = "strong_crane_fly";
 	protected static EighthContinentDeck CreateDeck_strong_crane_fly() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("body_slam"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("leg_lash"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("leg_flurry"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("hovering_dodge"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("straight_leg_jab"));
+		result.Add(EighthContinentCardFactory.GetInstance("body_slam"));
+		result.Add(EighthContinentCardFactory.GetInstance("leg_lash"));
+		result.Add(EighthContinentCardFactory.GetInstance("leg_flurry"));
+		result.Add(EighthContinentCardFactory.GetInstance("hovering_dodge"));
+		result.Add(EighthContinentCardFactory.GetInstance("straight_leg_jab"));
 		return result;
 	}
 	
@@ -238,11 +238,11 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_DUST_MITES = "dust_mites";
 	protected static EighthContinentDeck CreateDeck_dust_mites() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("quick_nip"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("straight_leg_jab"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("leg_chomp"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("smothering_swarm"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("tip_and_trample"));
+		result.Add(EighthContinentCardFactory.GetInstance("quick_nip"));
+		result.Add(EighthContinentCardFactory.GetInstance("straight_leg_jab"));
+		result.Add(EighthContinentCardFactory.GetInstance("leg_chomp"));
+		result.Add(EighthContinentCardFactory.GetInstance("smothering_swarm"));
+		result.Add(EighthContinentCardFactory.GetInstance("tip_and_trample"));
 		return result;
 	}
 
@@ -252,12 +252,12 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_YANNIS= "yannis";
 	protected static EighthContinentDeck CreateDeck_yannis() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("wild_punch"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("grapple"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("lumbering_thump"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("head_butt"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("dazing_uppercut"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("stone_throw"));
+		result.Add(EighthContinentCardFactory.GetInstance("wild_punch"));
+		result.Add(EighthContinentCardFactory.GetInstance("grapple"));
+		result.Add(EighthContinentCardFactory.GetInstance("lumbering_thump"));
+		result.Add(EighthContinentCardFactory.GetInstance("head_butt"));
+		result.Add(EighthContinentCardFactory.GetInstance("dazing_uppercut"));
+		result.Add(EighthContinentCardFactory.GetInstance("stone_throw"));
 		return result;
 	}
 
@@ -268,12 +268,12 @@ public class EighthContinentDeck : Deck {
 	public const string DECK_ID_CENTIPEDE = "centipede";
 	protected static EighthContinentDeck CreateDeck_centipede() {
 		EighthContinentDeck result = new EighthContinentDeck();
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("venomous_strike"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("body_lash"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("quick_nip"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("dodge"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("wrap"));
-		result.Add((EighthContinentCard)EighthContinentCardFactory.GetInstance("arm_crunch"));
+		result.Add(EighthContinentCardFactory.GetInstance("venomous_strike"));
+		result.Add(EighthContinentCardFactory.GetInstance("body_lash"));
+		result.Add(EighthContinentCardFactory.GetInstance("quick_nip"));
+		result.Add(EighthContinentCardFactory.GetInstance("dodge"));
+		result.Add(EighthContinentCardFactory.GetInstance("wrap"));
+		result.Add(EighthContinentCardFactory.GetInstance("arm_crunch"));
 		return result;
 	}
 
