@@ -105,7 +105,7 @@ public class EighthContinentCardFactory : CardFactory {
 			protection = 1,
 			speed = 4,
 			hitSoundEffectResourceId = "sounds/human_face_punch",
-			school = 0
+			school = EighthContinentCard.SCHOOL_KICKBOXING
 		};
 	}
 	
@@ -119,7 +119,7 @@ public class EighthContinentCardFactory : CardFactory {
 			speed = 2,
 			cooldown = 3,
 			hitSoundEffectResourceId = "sounds/kick_2",
-			school = 0
+			school = EighthContinentCard.SCHOOL_KICKBOXING
 		};
 	}
 
@@ -132,7 +132,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 5;
 		card.speed = 1;
 		card.cooldown = 1;
-		card.school = 0;
+		card.school = EighthContinentCard.SCHOOL_KICKBOXING;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 2;
@@ -154,7 +154,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 5;
 		card.maxUses = 3;
 		card.hitSoundEffectResourceId = "sounds/kick_2";
-		card.school = 0;
+		card.school = EighthContinentCard.SCHOOL_KICKBOXING;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 0;
@@ -176,7 +176,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 4;
 		card.hitSoundEffectResourceId = "sounds/kick_2";
-		card.school = 0;
+		card.school = EighthContinentCard.SCHOOL_KICKBOXING;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -197,7 +197,7 @@ public class EighthContinentCardFactory : CardFactory {
 			protection = 2,
 			speed = 3,
 			hitSoundEffectResourceId = "sounds/human_face_punch",
-			school = 1
+			school = EighthContinentCard.SCHOOL_KARATE
 		};
 	}
 	
@@ -211,7 +211,7 @@ public class EighthContinentCardFactory : CardFactory {
 			speed = 2,
 			cooldown = 2,
 			hitSoundEffectResourceId = "sounds/kick_2",
-			school = 1
+			school = EighthContinentCard.SCHOOL_KARATE
 		};
 	}
 	
@@ -225,7 +225,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 4;
 		card.speed = 2;
 		card.cooldown = 1;
-		card.school = 1;
+		card.school = EighthContinentCard.SCHOOL_KARATE;
 		
 		Effect beforeHitEffect1 = new Effect();
 		beforeHitEffect1.appliesTo = 2;
@@ -246,7 +246,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 4;
 		card.hitSoundEffectResourceId = "sounds/roundhouse";
-		card.school = 1;
+		card.school = EighthContinentCard.SCHOOL_KARATE;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 1;
@@ -268,7 +268,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 4;
 		card.hitSoundEffectResourceId = "sounds/roundhouse";
-		card.school = 1;
+		card.school = EighthContinentCard.SCHOOL_KARATE;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -290,7 +290,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 0;
 		card.speed = 3;
 		card.hitSoundEffectResourceId = "sounds/human_face_punch";
-		card.school = 2;
+		card.school = EighthContinentCard.SCHOOL_STREET_FIGHTING;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 1;
@@ -313,7 +313,7 @@ public class EighthContinentCardFactory : CardFactory {
 			speed = 2,
 			cooldown = 4,
 			hitSoundEffectResourceId = "sounds/kick_1",
-			school = 2
+			school = EighthContinentCard.SCHOOL_STREET_FIGHTING
 		};
 	}
 	
@@ -326,7 +326,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 2;
 		card.speed = 2;
 		card.cooldown = 1;
-		card.school = 2;
+		card.school = EighthContinentCard.SCHOOL_STREET_FIGHTING;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -348,7 +348,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 1;
 		card.cooldown = 4;
 		card.hitSoundEffectResourceId = "sounds/roundhouse";
-		card.school = 2;
+		card.school = EighthContinentCard.SCHOOL_STREET_FIGHTING;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -368,7 +368,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.damage = 0;
 		card.protection = 2;
 		card.speed = 3;
-		card.school = 3;
+		card.school = EighthContinentCard.SCHOOL_GENERAL;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 0;
@@ -388,7 +388,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 3;
 		card.speed = 3;
 		card.cooldown = 4;
-		card.school = 3;
+		card.school = EighthContinentCard.SCHOOL_GENERAL;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 0;
@@ -408,7 +408,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = -1;
 		card.speed = 2;
 		card.hitSoundEffectResourceId = "sounds/human_face_punch";
-		card.school = 3;
+		card.school = EighthContinentCard.SCHOOL_GENERAL;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 1;
@@ -429,7 +429,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 3;
 		card.speed = 2;
 		card.cooldown = 2;
-		card.school = 3;
+		card.school = EighthContinentCard.SCHOOL_GENERAL;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 0;
@@ -451,7 +451,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 5;
 		card.maxUses = 3;
 		card.hitSoundEffectResourceId = "sounds/thump";
-		card.school = 3;
+		card.school = EighthContinentCard.SCHOOL_GENERAL;
 		card.iconElementName = "cricket_bat";
 		
 		Effect afterHitEffect1 = new Effect();
@@ -474,7 +474,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.maxUses = 3;
 		card.cooldown = 1;
-		card.school = 3;
+		card.school = EighthContinentCard.SCHOOL_GENERAL;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -699,7 +699,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 1;
 		card.hitSoundEffectResourceId = "sounds/metal_clunk";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 0;
@@ -719,7 +719,7 @@ public class EighthContinentCardFactory : CardFactory {
 			protection = 0,
 			speed = 3,
 			hitSoundEffectResourceId = "sounds/human_face_punch",
-			school = 4
+			school = EighthContinentCard.SCHOOL_ENEMY
 		};
 	}
 
@@ -731,7 +731,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 3;
 		card.speed = 2;
 		card.cooldown = 1;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -751,7 +751,7 @@ public class EighthContinentCardFactory : CardFactory {
 			protection = 0,
 			speed = 4,
 			hitSoundEffectResourceId = "sounds/bite_2",
-			school = 4
+			school = EighthContinentCard.SCHOOL_ENEMY
 		};
 	}
 	
@@ -763,7 +763,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 0;
 		card.speed = 2;
 		card.cooldown = 3;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		card.hitSoundEffectResourceId = "sounds/bite_1";
 		
 		Effect duringHitEffect1 = new Effect();
@@ -784,7 +784,7 @@ public class EighthContinentCardFactory : CardFactory {
 			protection = -4,
 			speed = 1,
 			cooldown = 4,
-			school = 4,
+			school = EighthContinentCard.SCHOOL_ENEMY,
 			attackSoundEffectResourceId = "sounds/dog_bark_growl",
 			hitSoundEffectResourceId = "sounds/dog_growl_1"
 		};
@@ -799,7 +799,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 3;
 		card.maxUses = 3;
 		card.cooldown = 3;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		card.attackSoundEffectResourceId = "sounds/deafening_bark";
 		
 		Effect afterHitEffect1 = new Effect();
@@ -821,7 +821,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.maxUses = 3;
 		card.cooldown = 2;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		card.hitSoundEffectResourceId = "sounds/bite_1";
 		
 		Effect afterHitEffect1 = new Effect();
@@ -844,7 +844,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.maxUses = 3;
 		card.cooldown = 2;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		card.hitSoundEffectResourceId = "sounds/dog_powerful_attack";
 		
 		Effect duringHitEffect1 = new Effect();
@@ -866,7 +866,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 1;
 		card.maxUses = 3;
 		card.cooldown = 1;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		card.hitSoundEffectResourceId = "sounds/human_face_punch";
 		
 		Effect afterHitEffect1 = new Effect();
@@ -889,7 +889,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.maxUses = 3;
 		card.cooldown = 2;
 		card.hitSoundEffectResourceId = "sounds/kick_1";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 0;
@@ -910,7 +910,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 5;
 		card.hitSoundEffectResourceId = "sounds/human_face_punch";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 3;
@@ -931,7 +931,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 2;
 		card.maxUses = 2;
 		card.hitSoundEffectResourceId = "sounds/bite_2";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 3;
@@ -950,7 +950,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.protection = 1;
 		card.speed = 3;
 		card.cooldown = 2;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 0;
@@ -969,7 +969,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.damage = 0;
 		card.protection = 2;
 		card.speed = 1;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		card.attackSoundEffectResourceId = "sounds/dog_whine";
 		
 		Effect duringHitEffect1 = new Effect();
@@ -990,7 +990,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 1;
 		card.cooldown = 2;
 		card.hitSoundEffectResourceId = "sounds/roundhouse";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -1012,7 +1012,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 2;
 		card.maxUses = 2;
 		card.attackSoundEffectResourceId = "sounds/squirt";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -1033,7 +1033,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 2;
 		card.attackSoundEffectResourceId = "sounds/bee_fly_by";
 		card.hitSoundEffectResourceId = "sounds/bite_2";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 0;
@@ -1054,7 +1054,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 3;
 		card.cooldown = 1;
 		card.hitSoundEffectResourceId = "sounds/bite_2";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 3;
@@ -1074,7 +1074,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 3;
 		card.hitSoundEffectResourceId = "sounds/thump";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -1095,7 +1095,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 3;
 		card.cooldown = 3;
 		card.hitSoundEffectResourceId = "sounds/roundhouse";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 0;
@@ -1115,7 +1115,7 @@ public class EighthContinentCardFactory : CardFactory {
 			speed = 3,
 			cooldown = 1,
 			hitSoundEffectResourceId = "sounds/whip",
-			school = 4
+			school = EighthContinentCard.SCHOOL_ENEMY
 		};
 	}
 	
@@ -1148,7 +1148,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 4;
 		card.maxUses = 2;
 		card.hitSoundEffectResourceId = "sounds/whip";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -1170,7 +1170,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 2;
 		card.hitSoundEffectResourceId = "sounds/roundhouse";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 3;
@@ -1211,7 +1211,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 2;
 		card.hitSoundEffectResourceId = "sounds/thump";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 0;
@@ -1232,7 +1232,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 3;
 		card.hitSoundEffectResourceId = "sounds/thump";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -1255,7 +1255,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 4;
 		card.maxUses = 2;
 		card.hitSoundEffectResourceId = "sounds/insect_stab_with_stringer";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -1277,7 +1277,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.cooldown = 3;
 		card.maxUses = 2;
 		card.hitSoundEffectResourceId = "sounds/roundhouse";
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect afterHitEffect1 = new Effect();
 		afterHitEffect1.appliesTo = 1;
@@ -1299,7 +1299,7 @@ public class EighthContinentCardFactory : CardFactory {
 		card.speed = 2;
 		card.cooldown = 3;
 		card.maxUses = 3;
-		card.school = 4;
+		card.school = EighthContinentCard.SCHOOL_ENEMY;
 		
 		Effect duringHitEffect1 = new Effect();
 		duringHitEffect1.appliesTo = 0;
