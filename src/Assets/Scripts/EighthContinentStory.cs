@@ -1,800 +1,650 @@
 public partial class EighthContinentStory : Story {
-    protected EighthContinentPage CreatePage_842()
-    {
-        EighthContinentPage page = new EighthContinentPage ("842");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-3));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-6));
-        page.AddOption("Will you persevere in your retreat?", "843");
-        page.AddOption("Or will you just break through the blockage and be done with it?", "841");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_843()
-    {
-        EighthContinentPage page = new EighthContinentPage ("843");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-7));
-        page.AddOption("Out in the fresh air once more, you make for the footbridge.", "787");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_844()
-    {
-        EighthContinentPage page = new EighthContinentPage ("844");
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(2));
-        page.AddOption("Now, where next?", "848");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_845()
-    {
-        EighthContinentPage page = new EighthContinentPage ("845");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(2));
-        page.AddOption("Now, where next?", "848");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_846()
-    {
-        EighthContinentPage page = new EighthContinentPage ("846");
-        page.SetMindDeathPageId("2032");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-11));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-7));
-        page.AddOption("It takes some minutes, but eventually you slump painfully over the final ledge.", "848");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_847()
-    {
-        EighthContinentPage page = new EighthContinentPage ("847");
-        page.SetBodyDeathPageId("2032");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-7));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-11));
-        page.AddOption("It takes some minutes, but eventually you slump painfully over the final ledge.", "848");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_848()
-    {
-        EighthContinentPage page = new EighthContinentPage ("848");
-        page.AddOption("Will you search the bag?", "2187");
-        page.AddOption("Or be on your way?", "2190");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_849()
-    {
-        EighthContinentPage page = new EighthContinentPage ("849");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-5));
-        page.AddOption("Continue.", "885");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_850()
-    {
-        EighthContinentPage page = new EighthContinentPage ("850");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-7));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(5));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("fights_lost", 1));
-        page.AddOption("You strike out along the path east.", "833");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_851()
-    {
-        EighthContinentPage page = new EighthContinentPage ("851");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(3));
-        page.AddOption("\"Ok. So what do we do?\"", "855");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_852()
-    {
-        EighthContinentPage page = new EighthContinentPage ("852");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
-        page.AddOption("\"Ok. So what do we do?\"", "855");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_853()
-    {
-        EighthContinentPage page = new EighthContinentPage ("853");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-7));
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs.\"", "856",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("817"),
-                new PageNotVisitedOptionCondition("856")
-            )
-        );
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new AndOptionCondition(
-                new PageNotVisitedOptionCondition("857"),
-                new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN)));
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("814"),
-                new PageNotVisitedOptionCondition("858")
-            )
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860",
-            new PageNotVisitedOptionCondition("860"));
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861",
-            new PageNotVisitedOptionCondition("861"));
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862",
-            new PageNotVisitedOptionCondition("862"));
-        page.AddOption("\"Time to go.\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_854()
-    {
-        EighthContinentPage page = new EighthContinentPage ("854");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(3));
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs.\"", "856",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("817"),
-                new PageNotVisitedOptionCondition("856")
-            )
-        );
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new AndOptionCondition(
-                new PageNotVisitedOptionCondition("857"),
-                new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN)));
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("814"),
-                new PageNotVisitedOptionCondition("858")
-            )
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860",
-            new PageNotVisitedOptionCondition("860"));
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861",
-            new PageNotVisitedOptionCondition("861"));
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862",
-            new PageNotVisitedOptionCondition("862"));
-        page.AddOption("\"Time to go.\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_855()
-    {
-        EighthContinentPage page = new EighthContinentPage ("855");
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs!\"", "856",
-            new PageVisitedOptionCondition("817")
-        );
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN));
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new PageVisitedOptionCondition("814")
-        );
-        page.AddOption("\"I have encountered three of its young. The experience should be handy?\"", "859",
-            new PageVisitedOptionCondition("850")
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860");
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861");
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_856()
-    {
-        EighthContinentPage page = new EighthContinentPage ("856");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new AndOptionCondition(
-                new PageNotVisitedOptionCondition("857"),
-                new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN)));
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("814"),
-                new PageNotVisitedOptionCondition("858")
-            )
-        );
-        page.AddOption("\"I have already defended myself against three of its young. The experience should be handy?\"", "859",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("850"),
-                new PageNotVisitedOptionCondition("859")
-            )
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860",
-            new PageNotVisitedOptionCondition("860"));
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861",
-            new PageNotVisitedOptionCondition("861"));
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862",
-            new PageNotVisitedOptionCondition("862"));
-        page.AddOption("\"I'm out of ideas.\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_857()
-    {
-        EighthContinentPage page = new EighthContinentPage ("857");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(3));
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs.\"", "856",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("817"),
-                new PageNotVisitedOptionCondition("856")
-            )
-        );
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("814"),
-                new PageNotVisitedOptionCondition("858")
-            )
-        );
-        page.AddOption("\"I have already defended myself against three of its young. The experience should be handy?\"", "859",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("850"),
-                new PageNotVisitedOptionCondition("859")
-            )
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860",
-            new PageNotVisitedOptionCondition("860"));
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861",
-            new PageNotVisitedOptionCondition("861"));
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862",
-            new PageNotVisitedOptionCondition("862"));
-        page.AddOption("\"Let's get going.\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_858()
-    {
-        EighthContinentPage page = new EighthContinentPage ("858");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(1));
-        page.AddPageVisitAction(new AddCombatCardPageVisitAction("go_for_the_head", -1));
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs.\"", "856",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("817"),
-                new PageNotVisitedOptionCondition("856")
-            )
-        );
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new AndOptionCondition(
-                new PageNotVisitedOptionCondition("857"),
-                new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN)));
-        page.AddOption("\"I have already defended myself against three of its young. The experience should be handy?\"", "859",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("850"),
-                new PageNotVisitedOptionCondition("859")
-            )
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860",
-            new PageNotVisitedOptionCondition("860"));
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861",
-            new PageNotVisitedOptionCondition("861"));
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862",
-            new PageNotVisitedOptionCondition("862"));
-        page.AddOption("\"Let's get out of here...\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_859()
-    {
-        EighthContinentPage page = new EighthContinentPage ("859");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(3));
-        page.AddOption("\"I slaughtered them all. They're not so tough Keaton.\"", "853",
-             new PageVisitedOptionCondition("825"));
-        page.AddOption("\"Almost. But just as I was overwhelmed, they scattered back to their tunnels.\"", "854",
-             new PageVisitedOptionCondition("850"));
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_860()
-    {
-        EighthContinentPage page = new EighthContinentPage ("860");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(1));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs.\"", "856",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("817"),
-                new PageNotVisitedOptionCondition("856")
-            )
-        );
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new AndOptionCondition(
-                new PageNotVisitedOptionCondition("857"),
-                new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN)));
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("814"),
-                new PageNotVisitedOptionCondition("858")
-            )
-        );
-        page.AddOption("\"I have already defended myself against three of its young. The experience should be handy?\"", "859",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("850"),
-                new PageNotVisitedOptionCondition("859")
-            )
-        );
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861",
-            new PageNotVisitedOptionCondition("861"));
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862",
-            new PageNotVisitedOptionCondition("862"));
-        page.AddOption("\"No. Let's get out of here...\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_861()
-    {
-        EighthContinentPage page = new EighthContinentPage ("861");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-2));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs.\"", "856",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("817"),
-                new PageNotVisitedOptionCondition("856")
-            )
-        );
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new AndOptionCondition(
-                new PageNotVisitedOptionCondition("857"),
-                new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN)));
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("814"),
-                new PageNotVisitedOptionCondition("858")
-            )
-        );
-        page.AddOption("\"I have already defended myself against three of its young. The experience should be handy?\"", "859",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("850"),
-                new PageNotVisitedOptionCondition("859")
-            )
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860",
-            new PageNotVisitedOptionCondition("860"));
-        page.AddOption("\"The damp of the canal maybe brought them here?\"", "862",
-            new PageNotVisitedOptionCondition("862"));
-        page.AddOption("\"Time to go.\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_862()
-    {
-        EighthContinentPage page = new EighthContinentPage ("862");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(1));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
-        page.AddOption("\"Well, I went right into the thing's lair earlier, and crushed some of its eggs.\"", "856",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("817"),
-                new PageNotVisitedOptionCondition("856")
-            )
-        );
-        page.AddOption("\"I have a piece of this strange, shed skin...\"", "857",
-            new AndOptionCondition(
-                new PageNotVisitedOptionCondition("857"),
-                new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN)));
-        page.AddOption("\"I have learnt a little about these creatures; maybe it'll help?\"", "858",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("814"),
-                new PageNotVisitedOptionCondition("858")
-            )
-        );
-        page.AddOption("\"I have already defended myself against three of its young. The experience should be handy?\"", "859",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("850"),
-                new PageNotVisitedOptionCondition("859")
-            )
-        );
-        page.AddOption("\"I'm pretty sure bugs like that are nocturnal. We could wait it out?\"", "860",
-            new PageNotVisitedOptionCondition("860"));
-        page.AddOption("\"I bet that that settlement back there was abandoned because of this infestation.\"", "861",
-            new PageNotVisitedOptionCondition("861"));
-        page.AddOption("\"Let's get going.\"", "863");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_863()
-    {
-        EighthContinentPage page = new EighthContinentPage ("863");
-        page.AddOption("\"Move!\" Keaton shouts, and you are sprinting.", "559");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_864()
-    {
-        EighthContinentPage page = new EighthContinentPage ("864");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(3));
-        page.AddOption("This is going to be some fight.", "560");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_865()
-    {
-        EighthContinentPage page = new EighthContinentPage ("865");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(3));
-        page.AddOption("This is going to be some fight.", "560");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_866()
-    {
-        EighthContinentPage page = new EighthContinentPage ("866");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(3));
-        page.AddOption("This is going to be some fight.", "560");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_867()
-    {
-        EighthContinentPage page = new EighthContinentPage ("867");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
-        page.AddOption("This is going to be some fight.", "563");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_869()
-    {
-        EighthContinentPage page = new EighthContinentPage ("869");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
-        page.AddOption("Will you investigate the clothing?", "816");
-        page.AddOption("Will you investigate the rounded objects?", "817");
-        page.AddOption("Or will you head straight for the only exit in front of you?", "818");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_871()
-    {
-        EighthContinentPage page = new EighthContinentPage ("871");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(4));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("fights_won", 1));
-        page.AddOption("Continue.", "889");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_872()
-    {
-        EighthContinentPage page = new EighthContinentPage ("872");
-        page.SetMindDeathPageId("2030");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-8));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(5));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("fights_lost", 1));
-        page.AddOption("Will you go and see if Keaton is ok?", "873");
-        page.AddOption("Or will you focus on readying yourself for whatever is coming next?", "874");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_873()
-    {
-        EighthContinentPage page = new EighthContinentPage ("873");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(1));
-        page.AddOption("You watch as the earwig advances.", "877");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_874()
-    {
-        EighthContinentPage page = new EighthContinentPage ("874");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-7));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(2));
-        page.AddOption("You watch as the earwig advances.", "877");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_875()
-    {
-        EighthContinentPage page = new EighthContinentPage ("875");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(1));
-        page.AddOption("The earwig advances.", "877");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_876()
-    {
-        EighthContinentPage page = new EighthContinentPage ("876");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-6));
-        page.AddOption("Keep running for it?", "878");
-        page.AddOption("Fight!", "877");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_877()
-    {
-        EighthContinentPage page = new EighthContinentPage ("877");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
-        page.AddOption("Time for Romeo to join his Juliet.", "882",
-            new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN));
-        page.AddOption("Time for Romeo to join his Juliet.", "891",
-            new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN));
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_878()
-    {
-        EighthContinentPage page = new EighthContinentPage ("878");
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-6));
-        page.AddOption("You still have the shed skin. Run on, hoping it will confuse this earwig as well?", "879",
-            new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN));
-        page.AddOption("Throw the shed skin as far as you can away from you?", "880",
-            new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN));
-        page.AddOption("Just keep going?", "881",
-            new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN));
-        page.AddOption("It's no use. Stop and fight?", "877",
-            new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN));
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_879()
-    {
-        EighthContinentPage page = new EighthContinentPage ("879");
-        page.SetBodyDeathPageId("2033");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-8));
-        page.AddOption("You're going to have to face a truly fearsome enemy.", "890");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_880()
-    {
-        EighthContinentPage page = new EighthContinentPage ("880");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(5));
-        page.AddPageVisitAction(new RemoveInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN, 2));
-        page.AddOption("After a moment's rest, you continue towards the lights ahead.", "892");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_881()
-    {
-        EighthContinentPage page = new EighthContinentPage ("881");
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-6));
-        page.AddOption("Injured, your escape a failure, you ready yourself for a fight!", "877");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_882()
-    {
-        EighthContinentPage page = new EighthContinentPage ("882");
-        page.AddOption("Keep wearing it.", "879");
-        page.AddOption("Discard the Shed Skin.", "888");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_883()
-    {
-        EighthContinentPage page = new EighthContinentPage ("883");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
-        page.AddOption("Rush in!", "821");
-        page.AddOption("Let them come to you.", "822");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_884()
-    {
-        EighthContinentPage page = new EighthContinentPage ("884");
-        page.AddOption("You continue along the new tunnel, eastward.", "806");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_885()
-    {
-        EighthContinentPage page = new EighthContinentPage ("885");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(2));
-        page.AddOption("Climb up?", "803");
-        page.AddOption("Take the tunnel instead?", "806");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_886()
-    {
-        EighthContinentPage page = new EighthContinentPage ("886");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(2));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("fights_won", 1));
-        page.AddOption("Will you examine the huge insect's body?", "897");
-        page.AddOption("Or will you get out of here before any more come?", "901");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_887()
-    {
-        EighthContinentPage page = new EighthContinentPage ("887");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(5));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("fights_lost", 1));
-        page.AddOption("\"It's ok,\" he says. \"It's dead.\"", "893",
-            new OrOptionCondition (
-                new PageVisitedOptionCondition("872"),
-                new PageVisitedOptionCondition("864"),
-                new PageVisitedOptionCondition("732")
-            ));
-        page.AddOption("\"It's ok,\" he says. \"It's dead.\"", "894",
-            new AndOptionCondition (
-                new PageNotVisitedOptionCondition("872"),
-                new PageNotVisitedOptionCondition("864"),
-                new PageNotVisitedOptionCondition("732")
-            ));
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_888()
-    {
-        EighthContinentPage page = new EighthContinentPage ("888");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(1));
-        page.AddPageVisitAction(new RemoveInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_SHED_SKIN, 2));
-        page.AddOption("Your enemy is slightly weakened.", "891");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_889()
-    {
-        EighthContinentPage page = new EighthContinentPage ("889");
-        page.AddOption("\"Let's run for it!\"", "876");
-        page.AddOption("\"Let's stand our ground! Get ready!\"", "875");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_892()
-    {
-        EighthContinentPage page = new EighthContinentPage ("892");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(1));
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_893()
-    {
-        EighthContinentPage page = new EighthContinentPage ("893");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-7));
-        page.AddOption("Will you leave immediately?", "901");
-        page.AddOption("Or will you suggest investigating the earwig?", "896");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_894()
-    {
-        EighthContinentPage page = new EighthContinentPage ("894");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
-        page.AddOption("Will you leave immediately?", "901");
-        page.AddOption("Or will you suggest investigating the earwig?", "896");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_895()
-    {
-        EighthContinentPage page = new EighthContinentPage ("895");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(5));
-        page.AddOption("You hobble eastward towards the distant lights.", "901");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_896()
-    {
-        EighthContinentPage page = new EighthContinentPage ("896");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
-        page.AddOption("Will you relent, and get going, as Keaton suggests?", "895");
-        page.AddOption("Or will you insist on the search?", "912");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_897()
-    {
-        EighthContinentPage page = new EighthContinentPage ("897");
-        page.AddOption("Scavenge.", "898");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_899()
-    {
-        EighthContinentPage page = new EighthContinentPage ("899");
-        page.AddPageVisitAction(new AlterMindPageVisitAction(2));
-        page.AddPageVisitAction(new AlterCashPageVisitAction(5));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("scavenges_won", 1));
-        page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
-        page.AddOption("Examine the severed head?", "902");
-        page.AddOption("Examine the tail and pincers?", "903");
-        page.AddOption("Leave?", "901");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_900()
-    {
-        EighthContinentPage page = new EighthContinentPage ("900");
-        page.AddPageVisitAction(new AlterBodyPageVisitAction(-6));
-        page.AddOption("Search the abdomen again?", "1237");
-        page.AddOption("Examine the severed head?", "902");
-        page.AddOption("Examine the tail and pincers?", "903");
-        page.AddOption("Search the abdomen again?", "1237",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("898"),
-                new PageNotVisitedOptionCondition("899")
-            )
-        );
-        page.AddOption("Leave?", "901");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_901()
-    {
-        EighthContinentPage page = new EighthContinentPage ("901");
-        page.AddOption("Will you search the rubble here for anything of value?", "892");
-        page.AddOption("Or will you press on ahead before Keaton's nostalgia takes its toll?", "931");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_902()
-    {
-        EighthContinentPage page = new EighthContinentPage ("902");
-        page.AddOption("Yes, you'll go ahead... (almost literally!)", "904");
-        page.AddOption("You'll forget the head, and examine the tail instead.", "903",
-            new PageNotVisitedOptionCondition("903"));
-        page.AddOption("You'll examine the tail again instead.", "1239",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("908"),
-                new PageNotVisitedOptionCondition("909")
-            )
-        );
-        page.AddOption("Search the abdomen again?", "1237",
-            new AndOptionCondition(
-                new PageVisitedOptionCondition("898"),
-                new PageNotVisitedOptionCondition("899")
-            )
-        );
-        page.AddOption("No. This is all a waste of time.", "901");
-
-        return page;
-    }
-
-    protected EighthContinentPage CreatePage_903()
-    {
-        EighthContinentPage page = new EighthContinentPage ("903");
-        page.AddOption("You dig your hands into the creature's body once again...", "908");
-
-        return page;
-    }
+
+	protected EighthContinentPage _cachedPage;
+	protected string _cachedPageId;
+
+	public EighthContinentStory() {
+		SetStartPageId("001");
+	}
+
+	public override Page GetPage(string pageId) {
+		EighthContinentPage page = null;
+
+		if (pageId.Equals(_cachedPageId)) {
+			page = _cachedPage;
+		}
+		else {
+			// Find creation method.
+			var thisType = GetType();
+			var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			var method = thisType.GetMethod("CreatePage_" + pageId, flags);
+
+			if (method != null) {
+				// Create using factory method.
+				_cachedPage = (EighthContinentPage)method.Invoke(this, null);
+				_cachedPageId = pageId;
+				page = _cachedPage;
+			}
+			else {
+				// Create a new page without any options.
+				_cachedPage = new EighthContinentPage(pageId);
+				_cachedPageId = pageId;
+				page = _cachedPage;
+			}
+		}
+
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_title_landscape() {
+		var page = new EighthContinentPage("title_landscape");
+		page.SetLoopSoundResourceId("sounds/music/Game_Theme_(Composer)");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_title_portrait() {
+		var page = new EighthContinentPage("title_portrait");
+		page.SetLoopSoundResourceId("sounds/music/Game_Theme_(Composer)");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_new_game() {
+		var page = new EighthContinentPage("new_game");
+		page.AddOption("Choose your bookmark slot...", "choose_bookmark_slot");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_001() {
+		EighthContinentPage page = new EighthContinentPage("001");
+		page.SetPopupMessage("Chapter 1:\nEnd-Day");
+		page.AddSoundEffect("sounds/earthquake", 0.0f, 0.5f);
+		page.AddSoundEffect("sounds/marble_tock", 18f, 1.0f);
+		page.AddSoundEffect("sounds/marble_tock", 19f, 0.3f);
+		page.AddSoundEffect("sounds/marble_tock", 20f, 0.09f);
+		page.AddPageVisitAction(new SetFlagPageVisitAction("autosave"));
+		page.AddPageVisitAction(new SetFlagPageVisitAction("ch_1"));
+		page.SetLoopSoundResourceId("stop");
+		page.AddOption("Will you watch the dark cloud in the far distance?", "026");
+		page.AddOption("Or will you look at what's happening in the street below?", "027");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_002() {
+		EighthContinentPage page = new EighthContinentPage("002");
+		page.AddSoundEffect("sounds/large_crash_with_glass_breaking", 0.0f, 1.0f);
+		page.AddOption("Get to mum and dad's room? ", "028");
+		page.AddOption("Head for Ben's room, to check he's not still in his cot? ", "029");
+		page.AddOption("Everyone must already be safe. Just get out of here!", "030");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_003() {
+		EighthContinentPage page = new EighthContinentPage("003");
+		page.SetPopupMessage("Chapter 2:\nAshfall");
+		page.AddPageVisitAction(new SetFlagPageVisitAction("ch_2"));
+		page.AddOption("Will you call back for your father and mother to move faster, before continuing at speed?", "004");
+		page.AddOption("Or would you rather slow down without turning back, in the hope that they'll gradually close the gap?", "005");
+		page.AddOption("Alternatively, you could stop completely, and wait for your family to catch up?", "006");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_004() {
+		EighthContinentPage page = new EighthContinentPage("004");
+		page.AddOption("Continue...", "007");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_005() {
+		EighthContinentPage page = new EighthContinentPage("005");
+		page.AddOption("Continue...", "007");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_006() {
+		EighthContinentPage page = new EighthContinentPage("006");
+		page.AddOption("Continue...", "007");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_007() {
+		EighthContinentPage page = new EighthContinentPage("007");
+		page.AddOption("Look where you remember last seeing them?", "008");
+		page.AddOption("Explore the area directly behind you, where the projectile that knocked you cold must've originated? ", "009");
+		page.AddOption("Run as far as you can into the mists towards where you think they could've gone? ", "010");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_008() {
+		EighthContinentPage page = new EighthContinentPage("008");
+		page.AddPageVisitAction(new AddInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_BENS_TEDDY));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("Explore the area directly behind you, where the projectile that knocked you cold must've originated?", "009", new PageNotVisitedOptionCondition("009"));
+		page.AddOption("Run as far as you can into the mists towards where you think they could've gone?", "010", new PageNotVisitedOptionCondition("010"));
+		page.AddOption("There is no more you can do. You will return to the bunker.", "011",
+			new AndOptionCondition(
+				new PageVisitedOptionCondition("010"),
+				new PageVisitedOptionCondition("009")
+			)
+		);
+		page.AddOption("Accept that your search has been fruitless. Return to the bunker?", "011",
+			new OrOptionCondition(
+				new PageNotVisitedOptionCondition("010"),
+				new PageNotVisitedOptionCondition("009")
+			)
+		);
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_009() {
+		EighthContinentPage page = new EighthContinentPage("009");
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("Look where you remember last seeing them?", "008", new PageNotVisitedOptionCondition("008"));
+		page.AddOption("Run as far as you can into the mists towards where you think they could've gone?", "010", new PageNotVisitedOptionCondition("010"));
+		page.AddOption("There is no more you can do. You will return to the bunker.", "011",
+			new AndOptionCondition(
+				new PageVisitedOptionCondition("008"),
+				new PageVisitedOptionCondition("010")
+			)
+		);
+		page.AddOption("Accept that your search has been fruitless. Return to the bunker?", "011",
+			new OrOptionCondition(
+				new PageNotVisitedOptionCondition("008"),
+				new PageNotVisitedOptionCondition("010")
+			)
+		);
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_010() {
+		EighthContinentPage page = new EighthContinentPage("010");
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("Look where you remember last seeing them?", "008", new PageNotVisitedOptionCondition("008"));
+		page.AddOption("Explore the area directly behind you, where the projectile that knocked you cold must've originated?", "009", new PageNotVisitedOptionCondition("009"));
+		page.AddOption("There is no more you can do. You will return to the bunker.", "011",
+			new AndOptionCondition(
+				new PageVisitedOptionCondition("008"),
+				new PageVisitedOptionCondition("009")
+			)
+		);
+		page.AddOption("Accept that your search has been fruitless. Return to the bunker?", "011",
+			new OrOptionCondition(
+				new PageNotVisitedOptionCondition("008"),
+				new PageNotVisitedOptionCondition("009")
+			)
+		);
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_011() {
+		EighthContinentPage page = new EighthContinentPage("011");
+		page.AddOption("You un-shoulder your pack and Father Hoskins helps you collect what you'll need.", "045");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_012() {
+		EighthContinentPage page = new EighthContinentPage("012");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(2));
+		page.AddOption("Will you wait for Keaton?", "014");
+		page.AddOption("Or bid farewell to Father Hoskins and get going immediately?", "013");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_013() {
+		EighthContinentPage page = new EighthContinentPage("013");
+		page.SetPopupMessage("Chapter 3:\nTo the Tradestation");
+		page.AddPageVisitAction(new SetFlagPageVisitAction("ch_3"));
+		page.AddPageVisitAction(new AlterMindPageVisitAction(2));
+		page.AddOption("Will you wave him down, and see if he can help after all?", "025");
+		page.AddOption("Or will you remain still, and hope he doesn't see you, so that you can press on without further ado?", "021");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_014() {
+		EighthContinentPage page = new EighthContinentPage("014");
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(1));
+		page.AddPageVisitAction(new AlterMindPageVisitAction(3));
+		page.AddOption("Any detail could be crucial; explain everything.", "041");
+		page.AddOption("Explain everything, except you father's reference to the 8th Continent.", "043");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_015() {
+		EighthContinentPage page = new EighthContinentPage("015");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-3));
+		page.AddOption("Will you proceed carefully through the underground, as advised?", "022");
+		page.AddOption("Or will you go towards where the brigands are?", "018");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_016() {
+		EighthContinentPage page = new EighthContinentPage("016");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-3));
+		page.AddOption("Will you proceed carefully through the underground, as advised by Keaton?", "022");
+		page.AddOption("Or will you honour father's overriding caution, and hope you can sneak past the brigands that lie ahead, unnoticed?", "018");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_017() {
+		EighthContinentPage page = new EighthContinentPage("017");
+		page.AddPageVisitAction(new RemoveInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_PROVISIONS, 3));
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-7));
+		page.AddOption("Continue...", "019");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_018() {
+		EighthContinentPage page = new EighthContinentPage("018");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-7));
+		page.AddOption("You are relieved that Keaton is by your side... ", "047", new PageVisitedOptionCondition("015"));
+		page.AddOption("Already you are regretting not asking for Keaton's help...", "017", new PageNotVisitedOptionCondition("015"));
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_019() {
+		EighthContinentPage page = new EighthContinentPage("019");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(1));
+		page.AddOption("Do you ask why he attacked, explaining that there was no need?", "044");
+		page.AddOption("Or do you congratulate Keaton for dispensing justice?", "023");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_020() {
+		EighthContinentPage page = new EighthContinentPage("020");
+		page.AddOption("Look at the kick-boxing deck?", "594");
+		page.AddOption("Look at the karate deck?", "595");
+		page.AddOption("Look at the street-fighting deck?", "596");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_021() {
+		EighthContinentPage page = new EighthContinentPage("021");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-3));
+		page.AddOption("Pleased with yourself, you proceed past the front of the library instead.", "018");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_022() {
+		EighthContinentPage page = new EighthContinentPage("022");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
+		page.AddOption("You are glad that you did not run into them on their terms.", "019");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_023() {
+		EighthContinentPage page = new EighthContinentPage("023");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(2));
+		page.AddOption("Will you explain where you got your fighting skills?", "049");
+		page.AddOption("Or will you ask him what sort of enemies you can expect on your travels?", "050");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_024() {
+		EighthContinentPage page = new EighthContinentPage("024");
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(-4));
+		page.AddPageVisitAction(new AlterMindPageVisitAction(3));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_yaritama_throw", -1));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("Thanking Keaton, trying not to limp too much on account of your dead leg, you suggest that it's time to leave.", "058");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_025() {
+		EighthContinentPage page = new EighthContinentPage("025");
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(-4));
+		page.AddOption("Any detail could be crucial; explain everything.", "041");
+		page.AddOption("Explain everything, except you father's reference to the 8th Continent.", "042");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_026() {
+		EighthContinentPage page = new EighthContinentPage("026");
+		page.AddOption("Time to get out of here... ", "002");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_027() {
+		EighthContinentPage page = new EighthContinentPage("027");
+		page.AddOption("Time to get out of here... ", "002");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_028() {
+		EighthContinentPage page = new EighthContinentPage("028");
+		page.AddPageVisitAction(new AddInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("From here you can skirt around where the banisters were, and head for Ben's room, to check he's not still in his cot.", "029", new PageNotVisitedOptionCondition("029"));
+		page.AddOption("Everyone must already be safe. Climb down the wreckage of the stairs and get out of the house!", "030");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_029() {
+		EighthContinentPage page = new EighthContinentPage("029");
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("From here you can still make it to mum and dad's bedroom, to check dad's not still there.", "028", new PageNotVisitedOptionCondition("028"));
+		page.AddOption("Just get out of the house!", "030");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_030() {
+		EighthContinentPage page = new EighthContinentPage("030");
+		page.AddOption("Go out the front door, towards the street?", "032");
+		page.AddOption("Make your way through the house, heading for the back door?", "031");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_031() {
+		EighthContinentPage page = new EighthContinentPage("031");
+		page.AddOption("You make it out of the back door...", "034");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_032() {
+		EighthContinentPage page = new EighthContinentPage("032");
+		page.AddOption("Will you try to get back to dad through the house?", "031");
+		page.AddOption("Or will you try going around the house, to see him on the other side?", "033");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_033() {
+		EighthContinentPage page = new EighthContinentPage("033");
+		page.AddOption("You run headlong for the back garden.", "034");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_034() {
+		EighthContinentPage page = new EighthContinentPage("034");
+		page.AddOption("We can't just wait this out in the bunker! We need to keep moving!", "076");
+		page.AddOption("The bunker seems like a good idea.", "077");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_035() {
+		EighthContinentPage page = new EighthContinentPage("035");
+		page.AddOption("You hear voices ahead.", "037");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_036() {
+		EighthContinentPage page = new EighthContinentPage("036");
+		page.AddOption("You can hear voices ahead.", "037");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_037() {
+		EighthContinentPage page = new EighthContinentPage("037");
+		page.AddOption("Suddenly you remember: you have got her inhaler!", "038", new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));
+		page.AddOption("You have the inhaler, but first you'll try calming her down with soothing words alone.", "039", new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));
+		page.AddOption("But her asthma inhaler is now buried under tonnes of stone and rubble. You're going to have to calm her down, and fast...", "039", new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));
+		page.AddOption("Or perhaps there's an old one somewhere in here?", "078", new InventoryItemMissingOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_038() {
+		EighthContinentPage page = new EighthContinentPage("038");
+		page.AddPageVisitAction(new RemoveInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_MUMS_INHALER));
+		page.AddOption("Proceed...", "040");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_039() {
+		EighthContinentPage page = new EighthContinentPage("039");
+		page.AddOption("Proceed...", "040");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_040() {
+		EighthContinentPage page = new EighthContinentPage("040");
+		page.AddOption("Proceed...", "003");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_041() {
+		EighthContinentPage page = new EighthContinentPage("041");
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("You continue explaining what you did after you became conscious again.", "043", new PageVisitedOptionCondition("014"));
+		page.AddOption("You continue explaining what you did after you became conscious again.", "042", new PageNotVisitedOptionCondition("014"));
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_042() {
+		EighthContinentPage page = new EighthContinentPage("042");
+		page.AddOption("Will you quickly return home, and accept Keaton's guidance?", "015");
+		page.AddOption("Or will you thank him, but explain that you'd prefer to proceed alone?", "016");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_043() {
+		EighthContinentPage page = new EighthContinentPage("043");
+		page.SetPopupMessage("Chapter 3:\nTo the Tradestation");
+		page.AddPageVisitAction(new SetFlagPageVisitAction("ch_3"));
+		page.AddPageVisitAction(new AlterMindPageVisitAction(3));
+		page.AddOption("Will you accept Keaton's guidance?", "015");
+		page.AddOption("Or will you thank him, but explain that you'd prefer to proceed alone?", "016");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_044() {
+		EighthContinentPage page = new EighthContinentPage("044");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-3));
+		page.AddOption("\"Well... well then, thank you, I suppose.\"", "023");
+		page.AddOption("\"All the more reason for me to be allowed to fight my own battles...\"", "048");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_045() {
+		EighthContinentPage page = new EighthContinentPage("045");
+		page.AddPageVisitAction(new SetFlagPageVisitAction("pda"));
+		page.AddPageVisitAction(new AddInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_DADS_BINOCULARS));
+		page.AddPageVisitAction(new AddInventoryItemPageVisitAction(EighthContinentInventoryItemFactory.ITEM_ID_PROVISIONS, 3));
+		page.AddOption("Finished looking at your stuff? Time to move on...", "046");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_046() {
+		EighthContinentPage page = new EighthContinentPage("046");
+		page.AddPageVisitAction(new AlterCashPageVisitAction(5));
+		page.AddOption("You go and take a look...", "1970");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_047() {
+		EighthContinentPage page = new EighthContinentPage("047");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(1));
+		page.AddOption("Keaton seems to tense up as the man steps towards him.", "019");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_048() {
+		EighthContinentPage page = new EighthContinentPage("048");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
+		page.AddOption("Will you explain where you got your fighting skills?", "049");
+		page.AddOption("Or will you deflect the question, asking him instead what sort of enemies you can expect on your travels?", "050");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_049() {
+		EighthContinentPage page = new EighthContinentPage("049");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(1));
+		page.AddOption("Continue...", "020");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_050() {
+		EighthContinentPage page = new EighthContinentPage("050");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-3));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("You are happy to move on to lighter topics.", "049");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_051() {
+		EighthContinentPage page = new EighthContinentPage("051");
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_roundhouse", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_front_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_shin_block", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_forward_jab", 0));
+		page.AddOption("Time to see how well you remember those old moves...", "054");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_052() {
+		EighthContinentPage page = new EighthContinentPage("052");
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_hook_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_side_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_close_handed_block", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_palm_heel_strike", 0));
+		page.AddOption("Time to see how well you remember those old moves...", "054");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_053() {
+		EighthContinentPage page = new EighthContinentPage("053");
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_flying_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_boot", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_wuss", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_one_two", 0));
+		page.AddOption("Time to see how well you remember those old moves...", "054");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_055() {
+		EighthContinentPage page = new EighthContinentPage("055");
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(40));
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(40));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("fights_lost", 1));
+		page.AddOption("That fight didn't go too well... Do you wish to change your fighting specialism?", "057");
+		page.AddOption("Or is it time to get going?", "058");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_056() {
+		EighthContinentPage page = new EighthContinentPage("056");
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(40));
+		page.AddPageVisitAction(new AlterMindPageVisitAction(3));
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(40));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("fights_won", 1));
+		page.AddOption("Will you let Keaton show you the new move?", "024");
+		page.AddOption("Will you instead use this time to change your fighting specialism?", "057");
+		page.AddOption("Or will you explain that you'd rather get going?", "058");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_057() {
+		EighthContinentPage page = new EighthContinentPage("057");
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("kickboxing_roundhouse"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("kickboxing_front_kick"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("kickboxing_shin_block"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("kickboxing_forward_jab"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("karate_hook_kick"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("karate_side_kick"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("karate_close_handed_block"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("karate_palm_heel_strike"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("street_fighting_flying_kick"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("street_fighting_boot"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("street_fighting_wuss"));
+		page.AddPageVisitAction(new RemoveCombatCardPageVisitAction("street_fighting_one_two"));
+		page.AddOption("Look at the kick boxing deck?", "597");
+		page.AddOption("Look at the karate deck?", "598");
+		page.AddOption("Look at the street-fighting deck?", "599");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_058() {
+		EighthContinentPage page = new EighthContinentPage("058");
+		page.AddOption("\"Who do you think would want to snatch my family?\"", "065");
+		page.AddOption("\"How do you know my father, anyway?\"", "066");
+		page.AddOption("\"What do you know about the 8th Continent?\"", "068");
+		page.AddOption("\"Where can I get some more stuff?\"", "080");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_059() {
+		EighthContinentPage page = new EighthContinentPage("059");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(3));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_roundhouse", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_front_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_shin_block", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("kickboxing_forward_jab", 0));
+		page.AddOption("Time to get going.", "058");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_060() {
+		EighthContinentPage page = new EighthContinentPage("060");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(3));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_hook_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_side_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_close_handed_block", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("karate_palm_heel_strike", 0));
+		page.AddOption("Time to get going.", "058");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_061() {
+		EighthContinentPage page = new EighthContinentPage("061");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(3));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_flying_kick", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_boot", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_wuss", 0));
+		page.AddPageVisitAction(new AddCombatCardPageVisitAction("street_fighting_one_two", 0));
+		page.AddOption("Time to get going.", "058");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_062() {
+		EighthContinentPage page = new EighthContinentPage("062");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
+		page.AddOption("Will you run for it?", "069");
+		page.AddOption("Or will you continue to take it steady?", "070");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_063() {
+		EighthContinentPage page = new EighthContinentPage("063");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(1));
+		page.AddPageVisitAction(new AlterBodyPageVisitAction(-6));
+		page.AddOption("Will you expose a cavity completely and see if it leads anywhere?", "804");
+		page.AddOption("Or will continue climbing upward?", "803");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_064() {
+		EighthContinentPage page = new EighthContinentPage("064");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-6));
+		page.AddOption("Will you enter the shack?", "073");
+		page.AddOption("Or will you pass through this forsaken place?", "800");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_065() {
+		EighthContinentPage page = new EighthContinentPage("065");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(1));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("\"How do you know my father, anyway?\"", "066", new PageNotVisitedOptionCondition("066"));
+		page.AddOption("\"What do you know about the 8th Continent?\"", "068", new PageNotVisitedOptionCondition("068"));
+		page.AddOption("\"Where can I get some more stuff?\"", "080", new PageNotVisitedOptionCondition("080"));
+		page.AddOption("No, you've talked enough. All you want to do is get to the Tradestation.", "067");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_066() {
+		EighthContinentPage page = new EighthContinentPage("066");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(-5));
+		page.AddPageVisitAction(new AddToCounterPageVisitAction("completionist", 1));
+		page.AddOption("\"Who do you think would want to snatch my family?\"", "065", new PageNotVisitedOptionCondition("065"));
+		page.AddOption("\"What do you know about the 8th Continent?\"", "068", new PageNotVisitedOptionCondition("068"));
+		page.AddOption("\"Where can I get some more stuff?\"", "080", new PageNotVisitedOptionCondition("080"));
+		page.AddOption("Enough talk.", "067");
+		return page;
+	}
+
+	protected EighthContinentPage CreatePage_067() {
+		EighthContinentPage page = new EighthContinentPage("067");
+		page.AddPageVisitAction(new AlterMindPageVisitAction(2));
+		page.AddOption("Will you stay in the middle of the path, and wait to see if anything is coming this way?", "082");
+		page.AddOption("Will you duck down behind a nearby van, concealing yourself entirely behind the vehicle's crushed husk?", "083");
+		page.AddOption("Or will you take partial cover behind the van, but use your binoculars to peer out towards the distant disturbance?", "084", new InventoryItemPresentOptionCondition(EighthContinentInventoryItemFactory.ITEM_ID_DADS_BINOCULARS));
+		return page;
+	}
 }
