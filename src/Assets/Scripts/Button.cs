@@ -10,11 +10,11 @@ public abstract class Button : FContainer, FSingleTouchableInterface
     public event Action<Button> SignalPress;
     public event Action<Button> SignalRelease;
     public event Action<Button> SignalReleaseOutside;
-    protected bool bk = true;
+    protected bool _isEnabled = true;
     public bool isEnabled
     {
-    	get { return bk; }
-    	set { bk = value; if (!bk) this.UpdateDisplayNormal(); }
+    	get { return _isEnabled; }
+    	set { _isEnabled = value; if (!_isEnabled) this.UpdateDisplayNormal(); }
     }
     
     protected float _anchorX = 0.5f, _anchorY = 0.5f;
@@ -85,7 +85,7 @@ public abstract class Button : FContainer, FSingleTouchableInterface
 
     public virtual bool HandleSingleTouchBegan( FTouch touch)
     {
-    	if (!IsAncestryVisible() || !bk || _stage == null) return false;
+    	if (!IsAncestryVisible() || !_isEnabled || _stage == null) return false;
     	
     	Vector2 localTouch = _backgroundSprite.GlobalToLocal(touch.position);
     	if (_backgroundSprite.textureRect.Contains( localTouch ))
